@@ -8,8 +8,6 @@ namespace HitXMaster
     using System.Drawing;
     using HitXCommon;
     using HitXLib;
-    using HitXLib.Data;
-    using HitXLib.Devices;
     using HitXLib.Protocols;
     using System.Diagnostics;
     using System.Threading;
@@ -17,85 +15,8 @@ namespace HitXMaster
     using System.Globalization;
     using System.Configuration;
 
-    public partial class LanrovanForm : System.Windows.Forms.Form
+    public partial class frmSettings : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// Reads registerCount holding registers from RegisterAddress and returns them as unsigned
-        /// 16-bit values. The result is always an array of registerCount elements. On a bad status
-        /// or any exception it is left all zeros, so callers cannot tell a failed read from
-        /// registers that really hold zero.
-        /// </summary>
-        private ushort[] ReadU16(ushort RegisterAddress, int registerCount)
-        {
-            try
-            {
-                // regDef must have an entry for RegisterAddress. A missing key throws, and the
-                // catch below turns that into a zero-filled result.
-                string TypeString = regDef[RegisterAddress];
-                ushort[] output = new ushort[registerCount];
-
-                // Get the Register Type. 
-                var regType = regTypes[TypeString];
-
-                // The transaction id goes up by one on every call, including calls that later
-                // fail.
-                ModbusCommand mcom = new ModbusCommand(ModbusCommand.FuncReadHoldingRegisters)
-                {
-                    Offset = RegisterAddress,
-                    Count = registerCount,
-                    TransId = _transactionId++
-                };
-
-                // Execute the special command. 
-                CommResponse rsp = _driver.ExecuteGeneric(_portClient, mcom);
-                if (rsp.Status == CommProgress.GOOD)
-                {
-                    // Break up string into bit groups to get U16
-                    byte[] tempBuffer = rsp.Data.IncomingData._buffer;
-                    // The response frame carries the byte count at offset 2, and the register data
-                    // starts at offset 3, after the address and function code bytes.
-                    int index = tempBuffer[2];
-                    byte[] tempData = new byte[index];
-                    for (int x = 0; x < index; x++)
-                    {
-                        tempData[x] = tempBuffer[x + 3];
-                    }
-                    
-                    // The data is turned into spaced hex text and then stripped to four hex
-                    // characters per register, high byte first. For example, bytes 07 E8 become
-                    // "07E8", which parses to 2024.
-                    string tempDataString = ByteArrayToHexString(tempData);
-                    tempDataString = tempDataString.Replace(" ", "");
-                    int i = 0, j = 0;
-                    // This assumes the device returned at least registerCount * 2 data bytes.
-                    // Fewer bytes make Substring throw, and the catch below returns zeros.
-                    while (j < registerCount)
-                    {
-                        output[j] = ushort.Parse(tempDataString.Substring(i, 4), System.Globalization.NumberStyles.HexNumber);
-                        j++;
-                        i = i + 4;
-                    }
-
-                    AppendLog(String.Format("Read succeeded: Function code:{0}.", ModbusCommand.FuncReadHoldingRegisters));
-                    return output;
-                }
-                else
-                {
-                    // The status is not GOOD here, so output is still the all-zero array created
-                    // above.
-                    AppendLog(String.Format("Flow Readings Update failed."));
-                    return output;
-                }
-
-
-            }
-            catch (Exception ex)
-            {
-                AppendLog(ex.Message);
-                ushort[] tempUS = new ushort[registerCount];
-                return tempUS;
-            }
-        }
         /// <summary>
         /// Disabling the timer as well as stopping it means atimer_Tick gets no further calls. The
         /// button states are swapped so only one of Start and Stop can be pressed at a time.
@@ -136,30 +57,6 @@ namespace HitXMaster
 
          }
         /// <summary>
-        /// Runs on every auto-update tick. Flow readings are only taken while both connected and
-        /// the device exists.
-        /// </summary>
-        private void atimer_Tick(object sender, EventArgs e)
-        {
-            // Timer will call this function according to the period specified.
-            if ((isConnected) && (devExists))
-            {
-                // We don't want to spam log with continuous flowreadings so turn logging off 
-                _logPaused = true;
-                    // Logging is paused only for the length of this call, so the log is not
-                    // flooded with one entry per tick.
-                    FlowReading();
-                _logPaused = false;
-            }
-            else
-            {
-                   // The timer is disabled before the message box is shown, so further ticks do
-                   // not stack up more boxes while it is open.
-                   aTimer.Enabled = false;
-                   MessageBox.Show("Device not present or not connected.");
-            }
-        }
-        /// <summary>
         /// Status bar clock tick. The device is only polled for its clock while the Configuration
         /// and Home tabs are both visible and a device is connected, which keeps bus traffic down
         /// the rest of the time.
@@ -196,7 +93,12 @@ namespace HitXMaster
         private void ReadConfiguration(string Refresh, string Scope)
         {
             string tempString = string.Empty;
+            string strResult = string.Empty;
             int i = 0;
+            ProgressBar2.Minimum = 1;
+            ProgressBar2.Maximum = 5;
+            ProgressBar2.Value = 1;
+            ProgressBar2.Step = 1;
 
             // Check for connection to Lanrovan before attempting to read it.
             tempString = LanrovanRead(1006, 1);
@@ -305,6 +207,7 @@ namespace HitXMaster
                 txtSetTotFlow.Text = ReadOneRegister(RegisterAddress: (ushort)7011, HoldingRegCount: (ushort)1);
                 // The reset total is copied to the process page so both views show the same value.
                 tbFlowTotalPM.Text = txtSetTotFlow.Text;
+                txtReadTotal.Text = txtSetTotFlow.Text;
 
                 txtSetTotFlow.ForeColor = System.Drawing.Color.Black;
                 tbFlowTotalPM.ForeColor = System.Drawing.Color.Black;
@@ -325,6 +228,8 @@ namespace HitXMaster
                 txtZCompressibility.Text = ReadOneRegister(RegisterAddress: (ushort)8023, HoldingRegCount: (ushort)1);
 
             }
+
+            ProgressBar2.PerformStep();
 
             // Process was selected, the process or all were chosen to read the configuration.
             if ((Scope == "Flow") | (Scope == "All"))
@@ -380,6 +285,7 @@ namespace HitXMaster
                 cmbKFactorDec.ForeColor = System.Drawing.Color.Black;
                 // K-Factor Average    
                 txtAvgKFactor.Text = ReadOneRegister(RegisterAddress: (ushort)2006, HoldingRegCount: (ushort)1);
+                txtAvgKFactorGal.Text = txtAvgKFactor.Text;
 
                 // Cutoff frequency 
                 tempString = LanrovanRead(2007, 2);
@@ -397,81 +303,22 @@ namespace HitXMaster
 
                 txtCutoffFreq.ForeColor = System.Drawing.Color.Black;
                 cmbTablePoints.ForeColor = System.Drawing.Color.Black;
+                ProgressBar2.PerformStep();
 
                 // Table of k-factors 
-                DataTable dtktable = new DataTable("dataTable");
-                DataSet myds = new DataSet("dataSet");
-                dtktable.Reset();
                 string frequency = string.Empty;
                 string k_factor = string.Empty;
-                ushort RegisterAddress = 2011;
                 ushort readRegAdd = 0;
-                byte[] bytes = new byte[4];
+                ReadKFactorTable(numTablePoints);
 
-                // create columns
+                // The average is read again after the table load, so the value used below comes
+                // from the device rather than anything the table routines may have written.
+                txtAvgKFactor.Text = ReadOneRegister(2006, 1);
+                txtAvgKFactorGal.Text = txtAvgKFactor.Text;
 
-                dtktable.Columns.Add(new DataColumn("Nbr"));
-                dtktable.Columns.Add(new DataColumn("Frequency"));
-                dtktable.Columns.Add(new DataColumn("KFactor"));
-                dtktable.AcceptChanges();
+                ConvertKFactorTable("", false, false);
+                ConvertKFactorTable("", false);
 
-                if ((devicePresent == "Y") & (isConnected))
-                {
-                    // Loop to read the number of frequency/k_factors selected by the user
-                    // Each read is a pair of unit16s.
-                    for (ushort point = 0; point <= numTablePoints - 1; point++)
-                    {
-                        // Frequency
-                        readRegAdd = (ushort)(RegisterAddress + (point * 2));
-                        tempString = LanrovanRead(readRegAdd, 1);
-                        tempString = tempString.Replace(" ", "");
-                        // The hex text is taken as the raw bits of an IEEE single-precision float.
-                        // GetBytes and ToSingle use the same byte order, so "42C80000" becomes
-                        // 100.
-                        i = Int32.Parse(tempString, System.Globalization.NumberStyles.AllowHexSpecifier);
-                        bytes = BitConverter.GetBytes(i);
-                        float f = BitConverter.ToSingle(bytes, 0);
-                        frequency = f.ToString();
-                        // K-factor
-                        readRegAdd = (ushort)(RegisterAddress + 24 + (point * 2));
-                        tempString = LanrovanRead(readRegAdd, 1);
-                        tempString = tempString.Replace(" ", "");
-                        i = Int32.Parse(tempString, System.Globalization.NumberStyles.AllowHexSpecifier);
-                        bytes = BitConverter.GetBytes(i);
-                        float f2 = BitConverter.ToSingle(bytes, 0);
-                        k_factor = f2.ToString();
-                        // CREATE table for populating dataGridView1
-
-                        DataRow dr;
-                        dr = dtktable.NewRow();
-                        // Nbr is numbered from 1 for display, while point counts from 0.
-                        dr[0] = (point + 1).ToString();
-                        dr[1] = frequency.ToString();
-                        dr[2] = k_factor.ToString();
-
-                        dtktable.Rows.Add(dr);
-                    }
-                    // Make the table available to the dataGridView1
-                    dtktable.AcceptChanges();
-                    // Update the Datagrid Columns - bound ot the table (dtktable)
-                    // Populate the dataGridview1 based on dataTable  just created 
-                    dataGridView1.Columns[0].DataPropertyName = dtktable.Columns[0].ColumnName;
-                    dataGridView1.Columns[1].DataPropertyName = dtktable.Columns[1].ColumnName;
-                    dataGridView1.Columns[2].DataPropertyName = dtktable.Columns[2].ColumnName;
-                    dataGridView1.DataSource = dtktable;
-
-                    // dataGridView2 gets its own copy, so edits in one grid do not change the
-                    // other.
-                    dtKFactor = dtktable.Copy();
-
-                    //---Populate the dataGridview2 based on dataTable  just created ---
-                    dataGridView2.Columns[0].DataPropertyName = dtKFactor.Columns[0].ColumnName;
-                    dataGridView2.Columns[1].DataPropertyName = dtKFactor.Columns[1].ColumnName;
-                    dataGridView2.Columns[2].DataPropertyName = dtKFactor.Columns[2].ColumnName;
-                    dataGridView2.DataSource = dtKFactor;
-
-
-                }
                 // Now format the table to the selected number of decimal places.
                 int sourePoints = (Convert.ToInt16(cmbTablePoints.Text)) - 1;
                 int rows = dataGridView1.Rows.Count;
@@ -516,6 +363,7 @@ namespace HitXMaster
                         dataGridView1.Rows[readRegAdd].Cells[2].Value = k_factor;
                     }
                 }
+                ProgressBar2.PerformStep();
                 // Fix the avg k factor.
                 decimal tempDecimal = Convert.ToDecimal(txtAvgKFactor.Text);
                 switch (cmbKFactorDec.Text)
@@ -550,12 +398,145 @@ namespace HitXMaster
                 cmbPulseOut.ForeColor = System.Drawing.Color.Black;
                 txtPulseWidth.ForeColor = System.Drawing.Color.Black;
 
-                // Pulse scale
-                cmbPulseScale.SelectedIndex = Convert.ToInt16(ReadOneRegister(RegisterAddress: (ushort)4003, HoldingRegCount: (ushort)1));
+                short PulseMode = PulseOutput;
+                // The radio handlers are detached while the boxes are set from device data, so the
+                // programmatic Checked changes don't fire radioButton_CheckedChanged and write
+                // back to the device.
+                rbTestPulse.CheckedChanged -= new EventHandler(radioButton_CheckedChanged);
+                rbReleasePulse.CheckedChanged -= new EventHandler(radioButton_CheckedChanged);
+                txtReg4000.Text = PulseMode.ToString();
+                switch (PulseMode)
+                {
+                    // Mode 0 also forces register 4003 (pulse scale) to 0 on the device. The byte
+                    // buffer is sized from the register type but then replaced by a 4-byte Int32,
+                    // reversed into big-endian order.
+                    case 0:
+                        string regname = regDef[4003];
+                        UInt32 regtype = regTypes[regname];
+                        byte[] nArray = new byte[regtype];
+
+                        nArray = BitConverter.GetBytes(0);
+                        Array.Reverse(nArray);
+                        LanrovanWrite(4003, 1, nArray, "0");
+
+                        cmbPulseScale.SelectedIndex = 0;
+                        txtReg4003.Text = "0";
+                        txtReg4000.Text = "0";
+                        break;
+                    case 1:
+                        txtReg4000.Text = "1";
+                        break;
+                    case 2:
+                        txtReg4000.Text = "2";
+                        break;
+                }
+
+                // Only mode 2 counts as test. The "previous value" saved for test is 0, so leaving
+                // test mode restores a non-test value.
+                if (PulseMode == 2)//"TEST"
+                {
+                    rbTestPulse.Checked = true;
+                    sPulsePreviousValue = "0";
+                }
+                else
+                {
+                    rbReleasePulse.Checked = true;
+                    sPulsePreviousValue = PulseMode.ToString();
+                }
+                txt4000PrevValue.Text = sPulsePreviousValue;
+                rbTestPulse.CheckedChanged += new System.EventHandler(radioButton_CheckedChanged);
+                rbReleasePulse.CheckedChanged += new System.EventHandler(radioButton_CheckedChanged);
+
+                strResult = LanrovanRead(4001, 1);
+                strResult = strResult.Replace(" ", "");
+                short PulseFrequency = short.Parse(strResult.Substring(0, 4), System.Globalization.NumberStyles.HexNumber);
+                // The frequency combo handler is detached while the index is set. Register values
+                // other than 200, 100, 50 or 4 leave the selection unchanged.
+                cmbPulseFrequency.SelectedIndexChanged -= new System.EventHandler(cb_Changed);
+                switch (PulseFrequency)
+                {
+                    case 200:
+                        cmbPulseFrequency.SelectedIndex = 0;
+                        break;
+                    case 100:
+                        cmbPulseFrequency.SelectedIndex = 1;
+                        break;
+                    case 50:
+                        cmbPulseFrequency.SelectedIndex = 2;
+                        break;
+                    case 4:
+                        cmbPulseFrequency.SelectedIndex = 3;
+                        break;
+                }
+                cmbPulseFrequency.SelectedIndexChanged += new System.EventHandler(cb_Changed);
+
+                cmbPulseScale.SelectedIndexChanged -= new System.EventHandler(cb_Changed);
+                short PulseVolume = Convert.ToInt16(ReadOneRegister(4003, 1));
+                // Device values from 1 upward map to combo index value-1, and 0 maps to index 0,
+                // so 0 and 1 both select the first item.
+                if (PulseVolume == 0)
+                    cmbPulseScale.SelectedIndex = PulseVolume;
+                else
+                    cmbPulseScale.SelectedIndex = PulseVolume - 1;
+                txtReg4003.Text = PulseVolume.ToString();
+
+                cmbPulseScale.SelectedIndexChanged += new System.EventHandler(cb_Changed);
                 cmbPulseScale.ForeColor = System.Drawing.Color.Black;
 
                 //Analog Output 
-                cmbAnalogOut.SelectedIndex = Convert.ToInt16(ReadOneRegister(RegisterAddress: (ushort)4005, HoldingRegCount: (ushort)1));
+                short AnalogSrc = Convert.ToInt16(ReadOneRegister(4005, 1));
+                rbAnalogOut1.CheckedChanged -= new System.EventHandler(radioButton_CheckedChanged);
+                rbAnalogOut2.CheckedChanged -= new System.EventHandler(radioButton_CheckedChanged);
+                rbAnalogOut3.CheckedChanged -= new System.EventHandler(radioButton_CheckedChanged);
+                rbAnalogOut4.CheckedChanged -= new System.EventHandler(radioButton_CheckedChanged);
+
+                // Analog sources 1 to 4 map to the four radio buttons. Any other value falls back
+                // to "Rate" and writes 1 back to the device, but only when the device is present
+                // and connected.
+                switch (AnalogSrc)
+                {
+                    case 1:  //"Rate"  
+                        rbAnalogOut1.Checked = true;
+                        break;
+                    case 2:  //"4mA"
+                        rbAnalogOut2.Checked = true;
+                        break;
+                    case 3:  //"12mA"
+                        rbAnalogOut3.Checked = true;
+                        break;
+                    case 4:  //"20mA"  
+                        rbAnalogOut4.Checked = true;
+                        break;
+                    default:  //If none of the radio buttons is checked the write parameter back to the device is "1".
+                        rbAnalogOut1.Checked = true;
+                        UInt16 regAddress = 4005;
+                        string regname = regDef[regAddress];
+                        UInt32 regtype = regTypes[regname];
+                        byte[] nArray = new byte[regtype];
+
+                        Int16 n16 = 1;
+                        AnalogSrc = n16;
+                        // An Int16 gives two bytes, which are reversed to big-endian before the
+                        // write.
+                        nArray = BitConverter.GetBytes(n16);
+                        Array.Reverse(nArray);
+                        if (devicePresent == "Y" && isConnected)
+                        {
+                            LanrovanWrite(regAddress, 1, nArray, n16.ToString());
+                        }
+
+                        break;
+
+
+
+                }
+                // AnalogSrc is always 1 to 4 at this point because of the default branch, so the
+                // index falls in the range 0 to 3.
+                cmbAnalogOut.SelectedIndex = AnalogSrc-1;
+                rbAnalogOut1.CheckedChanged += new System.EventHandler(radioButton_CheckedChanged);
+                rbAnalogOut2.CheckedChanged += new System.EventHandler(radioButton_CheckedChanged);
+                rbAnalogOut3.CheckedChanged += new System.EventHandler(radioButton_CheckedChanged);
+                rbAnalogOut4.CheckedChanged += new System.EventHandler(radioButton_CheckedChanged);
                 cmbAnalogOut.ForeColor = System.Drawing.Color.Black;
 
                 // Get scaling low and high values for analog outputs
@@ -566,18 +547,62 @@ namespace HitXMaster
                 txtAnalogHigh.ForeColor = System.Drawing.Color.Black;
 
                 //Alarm Output 
-                cmbAlarmOut.SelectedIndex = Convert.ToInt16(ReadOneRegister(RegisterAddress: (ushort)4011, HoldingRegCount: (ushort)1));
+                short AlarmOut = Convert.ToInt16(ReadOneRegister(4011, 1));
+                rbAlarmOut5.CheckedChanged -= new EventHandler(radioButton_CheckedChanged);
+                rbAlarmOut1.CheckedChanged -= new EventHandler(radioButton_CheckedChanged);
+                rbAlarmOut0.CheckedChanged -= new EventHandler(radioButton_CheckedChanged);
+                rbAlarmOut4.CheckedChanged -= new EventHandler(radioButton_CheckedChanged);
+                rbAlarmOut2.CheckedChanged -= new EventHandler(radioButton_CheckedChanged);
+                // Alarm mode 5 checks rbAlarmOut5 and then immediately rbAlarmOut0, with 0 stored
+                // as the previous value, so the form never stays in the test state after a read.
+                // Values 1, 3 and anything else above 5 all select rbAlarmOut1.
+                switch (AlarmOut)
+                {
+                    case 0:
+                        rbAlarmOut0.Checked = true;
+                        irbAlarmOutPrev = AlarmOut;
+                        break;
+                    case 2:
+                        rbAlarmOut2.Checked = true;
+                        irbAlarmOutPrev = AlarmOut;
+                        break;
+                    case 4:
+                        rbAlarmOut4.Checked = true;
+                        irbAlarmOutPrev = AlarmOut;
+                        break;
+                    case 5:
+                        rbAlarmOut5.Checked = true;
+                        irbAlarmOutPrev = 0;
+                        rbAlarmOut0.Checked = true;
+                        break;
+                    default:
+                        rbAlarmOut1.Checked = true;
+                        irbAlarmOutPrev = AlarmOut;
+                        break;
+                }
+                cmbAlarmOut.SelectedIndex = AlarmOut;
+                txtReg4011.Text = AlarmOut.ToString();
+                txt4011PrevValue.Text = irbAlarmOutPrev.ToString();
+                rbAlarmOut5.CheckedChanged += new EventHandler(radioButton_CheckedChanged);
+                rbAlarmOut1.CheckedChanged += new EventHandler(radioButton_CheckedChanged);
+                rbAlarmOut0.CheckedChanged += new EventHandler(radioButton_CheckedChanged);
+                rbAlarmOut4.CheckedChanged += new EventHandler(radioButton_CheckedChanged);
+                rbAlarmOut2.CheckedChanged += new EventHandler(radioButton_CheckedChanged);
                 cmbAlarmOut.ForeColor = System.Drawing.Color.Black;
 
                 txtAlmTotSet.Text = ReadOneRegister(RegisterAddress: (ushort)4012, HoldingRegCount: (ushort)1);
                 txtAlmTotSet.ForeColor = System.Drawing.Color.Black;
+                txtAlarmTotal.Text = txtAlmTotSet.Text;
 
                 txtAlarmLow.Text = ReadOneRegister(RegisterAddress: (ushort)4013, HoldingRegCount: (ushort)1);
                 txtAlarmLow.ForeColor = System.Drawing.Color.Black;
 
                 txtAlarmHigh.Text = ReadOneRegister(RegisterAddress: (ushort)4014, HoldingRegCount: (ushort)1);
                 txtAlarmHigh.ForeColor = System.Drawing.Color.Black;
+                txtAlarmRate.Text = txtAlarmHigh.Text;
             }
+
+            ProgressBar2.PerformStep();
 
             // Process was selected, the process or all were chosen to read the configuration.
             if ((Scope == "Process") | (Scope == "All"))
@@ -607,6 +632,8 @@ namespace HitXMaster
                 tbPrevDayTotalPM.ForeColor = System.Drawing.Color.Black;
             }
 
+            ProgressBar2.PerformStep();
+
             // Finished reading from device and updating the form
             if (Refresh == "N")
             {
@@ -614,154 +641,7 @@ namespace HitXMaster
                 MessageBox.Show("Configuration has been read from Device.");
             }
         }
-        /// <summary>
-        /// Each byte becomes two uppercase hex digits followed by a space. For example, {0x0A,
-        /// 0xFF} gives "0A FF ", and callers strip the spaces before parsing.
-        /// </summary>
-        private string ByteArrayToHexString(byte[] data)
-        {
-            StringBuilder sb = new StringBuilder(data.Length * 3);
-            foreach (byte b in data)
-            {
-                sb.Append(Convert.ToString(b, 16).PadLeft(2, '0').PadRight(3, ' '));
-            }
-            return sb.ToString().ToUpper();
-        }
-        /// <summary>
-        /// Detaches the edit handlers so the form can be filled in code without firing them. It
-        /// must be paired with EnableEvents. Removing a handler that is not attached does nothing,
-        /// but calling EnableEvents twice attaches each handler twice.
-        /// </summary>
-        private void DisableEvents()
-        {
-            //  S Y S T E M
-            txtSetTotFlow.KeyPress -= new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtSetTotFlow.LostFocus -= new System.EventHandler(this.tb_LostFocus);
 
-            txtContrHour.KeyPress -= new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtContrHour.LostFocus -= new System.EventHandler(this.tb_LostFocus);
-
-            txtSampleTime.KeyPress -= new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtSampleTime.LostFocus -= new System.EventHandler(this.tb_LostFocus);
-
-            txtPassword.KeyPress -= new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtPassword.LostFocus -= new System.EventHandler(this.tb_LostFocus);
-
-            txtIDNumber.KeyPress -= new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtIDNumber.LostFocus -= new System.EventHandler(this.tb_LostFocus);
-            //  F L O W
-            txtAvgKFactor.KeyPress -= new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtAvgKFactor.LostFocus -= new System.EventHandler(this.tb_LostFocus);
-
-            txtCutoffFreq.KeyPress -= new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtCutoffFreq.LostFocus -= new System.EventHandler(this.tb_LostFocus);
-
-            txtTurbineSN.KeyPress -= new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtTurbineSN.LostFocus -= new System.EventHandler(this.tb_LostFocus);
-
-            // O U T P U T S
-            txtAlarmHigh.KeyPress -= new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtAlarmHigh.LostFocus -= new System.EventHandler(this.tb_LostFocus);
-
-            txtAlarmLow.KeyPress -= new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtAlarmLow.LostFocus -= new System.EventHandler(this.tb_LostFocus);
-
-            txtAlmTotSet.KeyPress -= new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtAlmTotSet.LostFocus -= new System.EventHandler(this.tb_LostFocus);
-
-            txtPulseWidth.KeyPress -= new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtPulseWidth.LostFocus -= new System.EventHandler(this.tb_LostFocus);
-
-            txtAnalogHigh.KeyPress -= new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtAnalogHigh.LostFocus -= new System.EventHandler(this.tb_LostFocus);
-
-            txtAnalogLow.KeyPress -= new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtAnalogLow.LostFocus -= new System.EventHandler(this.tb_LostFocus);
-            // C O M B O - B O X E S
-
-            cmbLockUnit.SelectedIndexChanged -= new System.EventHandler(this.cb_Changed);
-
-            cmbRateDecimal.SelectedIndexChanged -= new System.EventHandler(this.cb_Changed);
-            cmbKFMethod.SelectedIndexChanged -= new System.EventHandler(this.cb_Changed);
-            cmbKFactorDec.SelectedIndexChanged -= new System.EventHandler(this.cb_Changed);
-            cmbRateTime.SelectedIndexChanged -= new System.EventHandler(this.cb_Changed);
-            cmbTotalDec.SelectedIndexChanged -= new System.EventHandler(this.cb_Changed);
-            cmbFLowUnits.SelectedIndexChanged -= new System.EventHandler(this.cb_Changed);
-
-            cmbAlarmOut.SelectedIndexChanged -= new System.EventHandler(this.cb_Changed);
-            cmbPulseOut.SelectedIndexChanged -= new System.EventHandler(this.cb_Changed);
-            cmbAnalogOut.SelectedIndexChanged -= new System.EventHandler(this.cb_Changed);
-            cmbPulseScale.SelectedIndexChanged -= new System.EventHandler(this.cb_Changed);
-            cmbTablePoints.SelectedIndexChanged -= new System.EventHandler(this.cb_Changed);
-
-        }
-
-        /// <summary>
-        /// Reattaches the handlers removed by DisableEvents. Call it once for each DisableEvents,
-        /// otherwise every edit fires its handler more than once.
-        /// </summary>
-        private void EnableEvents()
-        {
-            //  S Y S T E M
-            txtSetTotFlow.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtSetTotFlow.LostFocus += new System.EventHandler(this.tb_LostFocus);
-
-            txtContrHour.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtContrHour.LostFocus += new System.EventHandler(this.tb_LostFocus);
-
-            txtSampleTime.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtSampleTime.LostFocus += new System.EventHandler(this.tb_LostFocus);
-
-            txtPassword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtPassword.LostFocus += new System.EventHandler(this.tb_LostFocus);
-
-            txtIDNumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtIDNumber.LostFocus += new System.EventHandler(this.tb_LostFocus);
-            //  F L O W
-            txtAvgKFactor.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtAvgKFactor.LostFocus += new System.EventHandler(this.tb_LostFocus);
-
-            txtCutoffFreq.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtCutoffFreq.LostFocus += new System.EventHandler(this.tb_LostFocus);
-
-            txtTurbineSN.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtTurbineSN.LostFocus += new System.EventHandler(this.tb_LostFocus);
-
-            // O U T P U T S
-            txtAlarmHigh.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtAlarmHigh.LostFocus += new System.EventHandler(this.tb_LostFocus);
-
-            txtAlarmLow.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtAlarmLow.LostFocus += new System.EventHandler(this.tb_LostFocus);
-
-            txtAlmTotSet.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtAlmTotSet.LostFocus += new System.EventHandler(this.tb_LostFocus);
-
-            txtPulseWidth.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtPulseWidth.LostFocus += new System.EventHandler(this.tb_LostFocus);
-
-            txtAnalogHigh.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtAnalogHigh.LostFocus += new System.EventHandler(this.tb_LostFocus);
-
-            txtAnalogLow.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_KeyPress);
-            txtAnalogLow.LostFocus += new System.EventHandler(this.tb_LostFocus);
-            // C O M B O - B O X E S
-
-            cmbLockUnit.SelectedIndexChanged += new System.EventHandler(this.cb_Changed);
-
-            cmbRateDecimal.SelectedIndexChanged += new System.EventHandler(this.cb_Changed);
-            cmbKFMethod.SelectedIndexChanged += new System.EventHandler(this.cb_Changed);
-            cmbKFactorDec.SelectedIndexChanged += new System.EventHandler(this.cb_Changed);
-            cmbRateTime.SelectedIndexChanged += new System.EventHandler(this.cb_Changed);
-            cmbTotalDec.SelectedIndexChanged += new System.EventHandler(this.cb_Changed);
-            cmbFLowUnits.SelectedIndexChanged += new System.EventHandler(this.cb_Changed);
-
-            cmbAlarmOut.SelectedIndexChanged += new System.EventHandler(this.cb_Changed);
-            cmbPulseOut.SelectedIndexChanged += new System.EventHandler(this.cb_Changed);
-            cmbAnalogOut.SelectedIndexChanged += new System.EventHandler(this.cb_Changed);
-            cmbPulseScale.SelectedIndexChanged += new System.EventHandler(this.cb_Changed);
-            cmbTablePoints.SelectedIndexChanged += new System.EventHandler(this.cb_Changed);
-        }
         /// <summary>
         /// Loads a frequency and K-factor table from a spreadsheet into both grids. It keeps only
         /// as many rows as the table point count, and starts the dialog in the folder used last

@@ -12,7 +12,7 @@ using HitXLib;
 
 namespace HitXMaster
 {
-    public partial class LanrovanForm : System.Windows.Forms.Form
+    public partial class frmSettings : System.Windows.Forms.Form
     {
         // Download all data to HxMIII device
         private void DownloadConfigToDevice()
@@ -438,7 +438,7 @@ namespace HitXMaster
         }
 
         // Read from HxmIII 1 value and return as string
-        private string ReadOneRegister(ushort RegisterAddress, int RegisterCount)
+        private string ReadOneRegister(ushort RegisterAddress, int HoldingRegCount)
         {
             string responseStr = string.Empty;
             string resStr = string.Empty;
@@ -447,7 +447,7 @@ namespace HitXMaster
             long num2 = 0L;
             byte[] bytes = new byte[8];
             ushort variable = RegisterAddress;
-            ushort count = Convert.ToUInt16(RegisterCount);
+            ushort count = Convert.ToUInt16(HoldingRegCount);
             string key = this.regDef[variable];
             uint num3 = this.regTypes[key];
             if (this.devicePresent == "Y" && this.isConnected)

@@ -18,7 +18,7 @@ using System.Globalization;
 
 namespace HitXMaster
 {
-    public partial class LanrovanForm : Form
+    public partial class frmSettings : Form
     {
         
         private void fileOpenToolStripMenuItem_Click(object sender, EventArgs e)
@@ -696,5 +696,83 @@ namespace HitXMaster
                 return;
             }     
         } 
-    }
+    
+        private void downloadNewToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DownloadLog("N");
+        }
+
+        private void downloadAllToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DownloadLog("A");
+        }
+
+        // Hourly logs hold 767 slots (0-766), daily logs 384 (0-383).
+        private void DownloadLog(string NewLogs)
+        {
+            switch (cmbLogType.Text)
+            {
+                case "Select Log":
+                    MessageBox.Show("Log Type not Selected!");
+                    break;
+                case "Hourly Log":
+                    ReadLog("H", 7000, 7018, 767, NewLogs);
+                    break;
+                case "Daily Log":
+                    ReadLog("D", 7001, 7019, 384, NewLogs);
+                    break;
+            }
+        }
+
+        // Prints the shown log one line per record, through printDocument1_PrintPage.
+        private void printToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DataGridView gvLog;
+            switch (cmbLogType.Text)
+            {
+                case "Hourly Log":
+                    gvLog = gvHourlyLog;
+                    break;
+                case "Daily Log":
+                    gvLog = gvDailyLog;
+                    break;
+                case "Event Log":
+                    gvLog = gvEvents;
+                    break;
+                default:
+                    MessageBox.Show("Log Type not Selected!");
+                    return;
+            }
+            StringBuilder sb = new StringBuilder();
+            foreach (DataGridViewRow row in gvLog.Rows)
+            {
+                if (!row.IsNewRow)
+                    sb.AppendLine(string.Join(",", row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))));
+            }
+            stringToPrint = sb.ToString();
+            printDocument1.Print();
+        }
+
+        private void cmbLogType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (gSkipSelectionChanged == "Y")
+                return;
+            gvHourlyLog.Visible = chartHourly.Visible = cmbLogType.Text == "Hourly Log";
+            gvDailyLog.Visible = chartDaily.Visible = cmbLogType.Text == "Daily Log";
+            gvEvents.Visible = cmbLogType.Text == "Event Log";
+        }
+
+        // Plots each record's Flow Volume against its record number.
+        private void CreateChart(DataTable dtTable, string LogType)
+        {
+            Chart chart = LogType == "H" ? chartHourly : chartDaily;
+            chart.Series[0].ChartType = SeriesChartType.Column;
+            chart.Series[0].Points.Clear();
+            foreach (DataRow dr in dtTable.Rows)
+            {
+                chart.Series[0].Points.AddXY(dr["RecNo"].ToString(), Convert.ToDouble(dr["Flow Volume"]));
+            }
+            chart.Invalidate();
+        }
+}
 }

@@ -13,9 +13,8 @@ using Microsoft.VisualBasic.PowerPacks;
 
 namespace HitXMaster
 {
-    public partial class LanrovanForm
+    public partial class frmSettings
     {
-        public delegate void AppendLogDelegate(string log);
 
         /// <summary>
         /// Turns the old and new value of a logged register into display text. A limits entry with
@@ -395,6 +394,57 @@ namespace HitXMaster
             }
         }
 
+        /// <summary>
+        /// Reads a Z table file as btnSaveZTable_Click writes it: a title line, the composition,
+        /// the column names, then one line per row, fields separated by single spaces.
+        /// </summary>
+        private void LoadZTableFromFile()
+        {
+            string tmpStr;
+            string loadPathFile = String.Empty;
+            string path = savePath + @"\tmp\ConfigFileLastPath.txt";
+
+            if (File.Exists(path))
+            {
+                using (StreamReader filepath = new StreamReader(path))
+                {
+                    if ((tmpStr = filepath.ReadLine()) != null)
+                        loadPathFile = tmpStr;
+                    else
+                        loadPathFile = savePath;
+                }
+            }
+            else
+                loadPathFile = savePath;
+
+            OpenFileDialog openfiledialog1 = new OpenFileDialog();
+            openfiledialog1.Title = "Select file";
+            openfiledialog1.InitialDirectory = loadPathFile;
+            openfiledialog1.Filter = "Text file|*.txt" + "|" + "All Files(*.*)|*.*";
+            openfiledialog1.FilterIndex = 1;
+            openfiledialog1.RestoreDirectory = true;
+
+            if (openfiledialog1.ShowDialog() == DialogResult.OK)
+            {
+                string fileName = Path.GetFullPath(openfiledialog1.FileName);
+                File.WriteAllText(path, Path.GetDirectoryName(fileName)); // store the path for next time
+
+                string[] lines = File.ReadAllLines(fileName);
+                txtComposition.Text = lines[1].Replace("Composition: ", "");
+                DataTable table = new DataTable("dataTable");
+                foreach (string name in lines[2].Split(' '))
+                {
+                    table.Columns.Add(name);
+                }
+                for (int i = 3; i < lines.Length; i++)
+                {
+                    table.Rows.Add(lines[i].Split(' '));
+                }
+                table.AcceptChanges();
+                dataGridView3.DataSource = table;
+            }
+        }
+
         private void btnUploadZTable_Click(object sender, EventArgs e)
         {
             DataTable table = new DataTable("dataTable");
@@ -552,7 +602,15 @@ namespace HitXMaster
         }
 
 
-        private static System.Windows.Forms.Timer aTimer = new System.Windows.Forms.Timer();
-        private static System.Windows.Forms.Timer sTimer = new System.Windows.Forms.Timer();
-    }
+    
+        private void cmbSlaveID_TextChanged(object sender, EventArgs e)
+        {
+            textBoxSlaveID.Text = cmbSlaveID.Text;
+        }
+
+        private void cmbSlaveID_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            textBoxSlaveID.Text = cmbSlaveID.Text;
+        }
+}
 }

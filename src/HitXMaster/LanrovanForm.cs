@@ -6,19 +6,14 @@ using System.Windows.Forms;
 using System.Media;
 using Excel = Microsoft.Office.Interop.Excel;
 using HitXLib;
-using HitXLib.Globals;
 using System.Data;
-using HitXToCSV.ReadClasses;
 using HitXCommon;
-using HitXCalMaster;
 using HitXLib.Protocols;
 using Microsoft.VisualBasic;
-using HitXLib.DeviceClasses;
-using importer;
 
 namespace HitXMaster
 {
-    public partial class LanrovanForm : System.Windows.Forms.Form
+    public partial class frmSettings : System.Windows.Forms.Form
     {
         /// <summary>
         /// This holds designer-created components that are not controls. Dispose releases
@@ -381,7 +376,7 @@ namespace HitXMaster
         protected TextBox txtStopAddress;
         protected TextBox txtStartAddress;
         protected Label lblStartAddress;
-        private Button btnConnect;
+        private Button btnConnectPort;
         private Panel panel5;
         private MyTabControl tabControl2;
         private Button btnParseDevices;

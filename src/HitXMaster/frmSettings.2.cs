@@ -40,7 +40,7 @@ namespace HitXMaster
             theTip.ShowAlways = true;
             btnConnect();
             EnableEvents();
-            SSTab1.SelectedIndex = 0;
+            tabControl3.SelectedIndex = 0;
 
         }
 
@@ -332,6 +332,19 @@ namespace HitXMaster
             }
         }
 
+        /// <summary>
+        /// True when the device is flagged present and the port is connected. "Y" shows the usual
+        /// message when it is not, "N" stays silent.
+        /// </summary>
+        bool DeviceConnected(string showMessage)
+        {
+            if (this.devicePresent == "Y" && this.isConnected)
+                return true;
+            if (showMessage == "Y")
+                MessageBox.Show("Device is not present or disconnected.");
+            return false;
+        }
+
         void DoDisconnect()
         {
             // Shutdown
@@ -422,9 +435,8 @@ namespace HitXMaster
                 // A brute-force scan runs only when the device is flagged present and the saved
                 // port and baud failed. Ports form the outer loop and baud rates the inner one,
                 // and the scan stops at the first pair that answers.
-                if (this.devicePresent == "Y" && isConnected == false)
+                if (this.devicePresent == "Y")
                 {
-                    this.isConnected = false;
                     // Handlers are unhooked while the scan sets SelectedIndex, so each trial
                     // selection doesn't fire the change handlers.
                     comboBoxSerialPorts.SelectedIndexChanged -= comboBoxSerialPorts_SelectedIndexChanged;
@@ -887,9 +899,6 @@ namespace HitXMaster
         }
 
 
-        private void stimer_Tick(object sender, EventArgs e)
-        {
-        }
     }
 
 

@@ -933,5 +933,29 @@ namespace HitXMaster
                 }
             }
         }
-    }
+    
+        /// <summary>
+        /// Writes the chosen item's code to the combo's register: the item's Value, or for Table
+        /// Points the number shown. K-factor units have no register; the table is rescaled instead.
+        /// </summary>
+        private void cb_Changed(object sender, EventArgs e)
+        {
+            var cb = (ComboBox)sender;
+            if (cb.Name == "cmbKFactorUnits")
+            {
+                ConvertKFactorTable(cb.Text, false);
+                return;
+            }
+            if (cb.SelectedIndex < 0)
+                return;
+            UInt16 tmpReg = tbList[cb.Name];
+            string cbValue = cb.Name == "cmbTablePoints" ? cb.Text : ((HitXCommon.Unit)cb.SelectedItem).Value;
+            byte[] tmpByte = BitConverter.GetBytes(Convert.ToInt16(cbValue));
+            Array.Reverse(tmpByte);
+            if (devicePresent == "Y" && isConnected)
+            {
+                LanrovanWrite(tmpReg, 1, tmpByte, cbValue);
+            }
+        }
+}
 }

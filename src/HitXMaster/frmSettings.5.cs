@@ -87,97 +87,6 @@ namespace HitXMaster
                 Cursor.Current = Cursors.Default;
         }
        
-        /// <summary>
-        /// Builds readable old and new texts for a changed register, either as a dropdown label or
-        /// as a number formatted by register type.
-        /// </summary>
-        private void EventLogValues(ushort uintRegNo, string hexOldValue, string hexNewValue, float fOldValue, float fNewValue)
-        {
-            string[] strSplitData;
-            string strRegType;
-            string[] settingValue = new string[8];
-            int signedVal = 0;
-
-            //If Dropdown 
-            strSplitData = regLimit[Convert.ToUInt16(uintRegNo)].Split(',');
-            // A limit entry of comma-separated "n=text" items marks a dropdown register; the
-            // stored value is the item index.
-            if ((strSplitData.Length > 1) & (strSplitData[0].IndexOf("=") > 0))
-            {
-                   try
-                    {
-                        // Indexes below 10 carry a two-character prefix such as "3=", and indexes
-                        // 10 and up a three-character prefix such as "12=", so the prefix length
-                        // is stripped to keep only the label, e.g. "3=High" gives "High".
-                        if(Convert.ToInt16(fOldValue)<10)
-                        {
-                            settingValue[6] = strSplitData[Convert.ToInt16(fOldValue)].Trim().Substring(2);
-                        }
-                        else
-                        {
-                            settingValue[6] = strSplitData[Convert.ToInt16(fOldValue)].Trim().Substring(3);
-                        }
-                        if(Convert.ToInt16(fNewValue)<10)
-                        {
-                            settingValue[7] = strSplitData[Convert.ToInt16(fNewValue)].Trim().Substring(2);
-                        }
-                        else
-                        {
-                            settingValue[7] = strSplitData[Convert.ToInt16(fNewValue)].Trim().Substring(3);
-                        }
-                        
-                    }
-                    catch (Exception ex)
-                    {
-                        // An index outside the list or too short an item lands here; the raw index
-                        // is shown with " Error" instead of a label.
-                        AppendLog("RegNo=" + uintRegNo.ToString() +" " + ex.Message);
-                        settingValue[6] = Convert.ToInt16(fOldValue).ToString() + " Error";
-                        settingValue[7] = Convert.ToInt16(fNewValue).ToString() + " Error";
-                    }
-            }
-            else
-            {
-               strRegType = regDef[Convert.ToUInt16(uintRegNo)];//Get Type of Data.
-                switch (strRegType)
-                {
-                   case "U16":
-                        settingValue[6] = Convert.ToUInt16(fOldValue).ToString();
-                        settingValue[7] = Convert.ToUInt16(fNewValue).ToString();
-                        break;
-               
-                    case "U32":
-                        settingValue[6] = Convert.ToUInt32(fOldValue).ToString();
-                        settingValue[7] = Convert.ToUInt32(fNewValue).ToString();
-                        break;
-                   
-                    case "FP32":
-                        // The hex text holds the raw IEEE bits of the float, so it is parsed as an
-                        // integer and reinterpreted, e.g. "3F800000" gives 1.000.
-                        signedVal = int.Parse(hexOldValue, System.Globalization.NumberStyles.HexNumber); ;
-                        byte[] bytesS = BitConverter.GetBytes(signedVal);
-                        float float32S= BitConverter.ToSingle(bytesS, 0);
-                        settingValue[6] = String.Format("{0:0.000######}", float32S);
-                        signedVal = int.Parse(hexNewValue, System.Globalization.NumberStyles.HexNumber); ;
-                        bytesS = BitConverter.GetBytes(signedVal);
-                        float32S = BitConverter.ToSingle(bytesS, 0);
-                        settingValue[7] = String.Format("{0:0.000######}", float32S);
-                        break;
-                   
-                    case "FP64":
-                        long longVal = Int64.Parse(hexOldValue, NumberStyles.AllowHexSpecifier);
-                        byte[] bytes = new byte[8];
-                        bytes = BitConverter.GetBytes(longVal);
-                        float float64 = BitConverter.ToSingle(bytes, 0);
-                        settingValue[6] = String.Format("{0:0.000}", float64);
-                        longVal = Int64.Parse(hexNewValue, NumberStyles.AllowHexSpecifier);
-                        bytes = BitConverter.GetBytes(longVal);
-                        float64 = BitConverter.ToSingle(bytes, 0);
-                        settingValue[7] = String.Format("{0:0.000}", float64);
-                        break;
-               }
-           }
-        }
 
         private void cmdGetRateAlarm_Click(object sender, System.EventArgs e)
         {
@@ -611,7 +520,7 @@ namespace HitXMaster
             // buttons.
             Cursor.Current = Cursors.Default;
                 //Where Alarm Output tab is selected... 4011 register..
-            if(SSTab1.SelectedIndex == 2)
+            if(tabControl3.SelectedIndex == 2)
             {
                String dataStr = string.Empty;
                dataStr = this.ReadOneRegister(4011, 1); ;
@@ -620,7 +529,7 @@ namespace HitXMaster
                if (dataStr.Contains("Error"))
                {
                    MessageBox.Show("Device is disconnected or not present.");
-                   iTabPagePrev = (Int16)SSTab1.SelectedIndex;
+                   iTabPagePrev = (Int16)tabControl3.SelectedIndex;
                    return;
                }
                Int16 settingOutF = Convert.ToInt16(dataStr);
@@ -659,7 +568,7 @@ namespace HitXMaster
             }
             // Runs once when leaving the alarm tab: the remembered mapping is written back to 4011
             // and the saved pulse value to 4000.
-            if (SSTab1.SelectedIndex != 2 && iTabPagePrev == 2) //Was in Alarm Output tab and 2nd time we landed here.
+            if (tabControl3.SelectedIndex != 2 && iTabPagePrev == 2) //Was in Alarm Output tab and 2nd time we landed here.
             {
                 rbAlarmOut5.CheckedChanged -= new EventHandler(this.radioButton_CheckedChanged);
                 rbAlarmOut1.CheckedChanged -= new EventHandler(this.radioButton_CheckedChanged);
@@ -738,7 +647,7 @@ namespace HitXMaster
 
             }
             ////Ready to accept next one...........
-            iTabPagePrev = (Int16)SSTab1.SelectedIndex;
+            iTabPagePrev = (Int16)tabControl3.SelectedIndex;
             Cursor.Current = Cursors.Default;
         }
   

@@ -851,6 +851,17 @@ namespace HitXMaster
 			btnConnect();
 		}
 
+		private void btnConnectPort_Click(object sender, EventArgs e)
+		{
+			DoDisconnect();
+			btnConnect();
+		}
+
+		private void buttonDisconnect_Click(object sender, EventArgs e)
+		{
+			DoDisconnect();
+		}
+
 		private void btnGet4000_Click(object sender, EventArgs e)
 		{
 			string str = LanrovanRead(4000, 1);

@@ -19,7 +19,7 @@ namespace HitXMaster
 	{
         private PrintDocument printDocument1 = new PrintDocument();
 		private DisplayFormat _displayFormat = DisplayFormat.Hexadecimal;
-		private CommunicationMode _communicationMode = CommunicationMode.ModbusRTU;
+		private CommunicationMode _communicationMode = CommunicationMode.RTU;
 		private short iTabPagePrev = 4;
 
 		public Dictionary<string, ushort> regTypes = new Dictionary<string, ushort>();
@@ -61,6 +61,8 @@ namespace HitXMaster
 
         public string ZTableDownloadFailure = "N";
 		public int kfIndex = 27;
+		public short irbAlarmOutPrev = 0;
+		public string sPulsePreviousValue = "0";
 
 		public frmSettings()
 		{
@@ -90,7 +92,7 @@ namespace HitXMaster
 			rbAlarmOut0.CheckedChanged += new EventHandler(radioButton_CheckedChanged);
 			rbAlarmOut4.CheckedChanged += new EventHandler(radioButton_CheckedChanged);
 			rbAlarmOut2.CheckedChanged += new EventHandler(radioButton_CheckedChanged);
-			SSTab1.SelectedIndexChanged += new EventHandler(SSTab1_SelectedIndexChanged);
+			tabControl3.SelectedIndexChanged += new EventHandler(SSTab1_SelectedIndexChanged);
 
             // The comparison is exact and case-sensitive. A missing TestVisible setting gives null
             // here, which selects the narrow layout without the test controls.
