@@ -40,6 +40,11 @@ namespace HitXMaster.Tests
         /// </summary>
         public Queue<DialogResult> Answers { get; } = new Queue<DialogResult>();
 
+        /// <summary>
+        /// The full paths typed into the next file dialogs; a dialog is cancelled when none is left.
+        /// </summary>
+        public Queue<string> FileAnswers { get; } = new Queue<string>();
+
         public T Get<T>(string field)
         {
             return (T)typeof(frmSettings).GetField(field, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(this.Form);
@@ -85,6 +90,11 @@ namespace HitXMaster.Tests
                 }
                 foreach (Form box in open)
                 {
+                    var dialog = box.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box) as FileDialog;
+                    if (dialog != null && box.IsHandleCreated && !box.IsDisposed)
+                    {
+                        box.Invoke((MethodInvoker)delegate { this.AnswerFileDialog(box, dialog); });
+                    }
                     var text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     if (text != null && box.IsHandleCreated && !box.IsDisposed)
                     {
@@ -107,6 +117,24 @@ namespace HitXMaster.Tests
                         });
                     }
                 }
+            }
+        }
+
+        private void AnswerFileDialog(Form box, FileDialog dialog)
+        {
+            if (box.IsDisposed || !box.Visible)
+            {
+                return;
+            }
+            Func<string, object> field = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+            if (this.FileAnswers.Count > 0)
+            {
+                ((ComboBox)field("fileNameComboBox")).Text = this.FileAnswers.Dequeue();
+                ((Button)field("openSaveButton")).PerformClick();
+            }
+            else
+            {
+                ((Button)field("cancelButton")).PerformClick();
             }
         }
 
