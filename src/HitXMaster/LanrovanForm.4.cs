@@ -561,9 +561,9 @@ namespace HitXMaster
                 {
                     pointer1 = t;
                     
-                    // Indexes past MaxLog are folded back into the ring. In the example above, t =
-                    // 768 reads slot 1. A value equal to MaxLog is left unchanged.
-                    if (pointer1 > MaxLog)
+                    // Indexes from MaxLog on are folded back into the ring. In the example above, t =
+                    // 767 reads slot 0 and t = 768 reads slot 1.
+                    if (pointer1 >= MaxLog)
                         pointer1 = pointer1 = pointer1 - MaxLog;
 
                     // Register 700 addresses hourly records and 701 addresses daily records. The
