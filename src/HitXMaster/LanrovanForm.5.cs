@@ -92,12 +92,12 @@ namespace HitXMaster
                         ly = long.Parse(hexOldValue, NumberStyles.AllowHexSpecifier);
                         byte[] res = new byte[8];
                         res = BitConverter.GetBytes(ly);
-                        fOldValue = BitConverter.ToSingle(res, 0);
+                        fOldValue = (float)BitConverter.ToDouble(res, 0);
                         convertedValues[6] = String.Format("{0:0.000}", fOldValue);
 
                         ly = long.Parse(hexNewValue, NumberStyles.AllowHexSpecifier);
                         res = BitConverter.GetBytes(ly);
-                        fNewValue = BitConverter.ToSingle(res, 0);
+                        fNewValue = (float)BitConverter.ToDouble(res, 0);
                         convertedValues[7] = String.Format("{0:0.000}", fNewValue);
                         break;
                 }
