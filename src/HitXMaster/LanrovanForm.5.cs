@@ -310,7 +310,7 @@ namespace HitXMaster
                         dataBytes[k] = singlePrecision[reverse];
                     }
                 }
-                LanrovanWrite(9006, i, dataBytes, "Row#=" + i);
+                LanrovanWrite(9006, i + 1, dataBytes, "Row#=" + i);
                 if ((tmpAbort == "Y") && (ZTableDownloadFailure == "Y"))
                 {
                     System.Windows.Forms.MessageBox.Show("Z Table Download failed!");
@@ -498,7 +498,7 @@ namespace HitXMaster
                         arr[i, j] = (tempStart + (i - 1) * tempStep).ToString();
                     else
                     {
-                        string tmpHexE = hexE[j] + hexE[j + 1] + hexE[j + 2] + hexE[j + 3];
+                        string tmpHexE = hexE[4 * j - 4] + hexE[4 * j - 3] + hexE[4 * j - 2] + hexE[4 * j - 1];
 
                         // convert IEEE to float
                         uint num = uint.Parse(tmpHexE, System.Globalization.NumberStyles.AllowHexSpecifier);
