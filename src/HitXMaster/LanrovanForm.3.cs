@@ -38,9 +38,10 @@ namespace HitXMaster
                     string key = tbList.ElementAt(i).Key;
                     ushort RegisterAddr3 = tbList.ElementAt(i).Value;
                     RegisterAddr2 = RegisterAddr3;
-                    // Registers 7005, 7006, 7007 and 7013 are never written by the bulk download.
-                    // Every other register in tbList is written in the dictionary's order.
-                    if (!(RegisterAddr3 == 7005 | RegisterAddr3 == 7006 | RegisterAddr3 == 7007 | RegisterAddr3 == 7013))
+                    // Registers 7005, 7006, 7007 and 7013 are never written by the bulk download, nor
+                    // 9999 (K-factor units, no device register). Every other register in tbList is
+                    // written in the dictionary's order.
+                    if (!(RegisterAddr3 == 7005 | RegisterAddr3 == 7006 | RegisterAddr3 == 7007 | RegisterAddr3 == 7013 | RegisterAddr3 == 9999))
                     {
                         // The register's type name selects both the conversion below and the
                         // buffer length taken from regTypes.
@@ -48,7 +49,7 @@ namespace HitXMaster
                         string str2 = string.Empty;
                         uint num6 = regTypes[str1];
                         byte[] numArray2 = new byte[(long)num6];
-                        if (key.Contains("txt"))
+                        if (key.Contains("txt") || key.StartsWith("tb"))
                         {
                             TextBox textBox = new TextBox();
                             textBox.Name = key;
@@ -118,9 +119,8 @@ namespace HitXMaster
                             str2 = this.Controls.Find(key, true)[0].Text;
                             comboBox = (ComboBox)this.Controls.Find(key, true)[0];
                             // Table Points sends the number it shows, such as 10. Every other
-                            // combo sends its zero-based SelectedIndex, so its item order must
-                            // match the device's codes.
-                            num5 = !(comboBox.Name == "cmbTablePoints") ? Convert.ToInt16(comboBox.SelectedIndex) : Convert.ToInt16(str2);
+                            // combo sends its item's Value, the device's code, as cb_Changed does.
+                            num5 = !(comboBox.Name == "cmbTablePoints") ? Convert.ToInt16(((Unit)comboBox.SelectedItem).Value) : Convert.ToInt16(str2);
                             numArray2 = BitConverter.GetBytes(num5);
                             Array.Reverse((Array)numArray2);
                         }
@@ -186,8 +186,9 @@ namespace HitXMaster
                         if (this.devicePresent == "Y" && this.isConnected)
                         {
                             // Each float occupies two 16-bit registers, hence the step of 2. X
-                            // values take 2011, 2013 and so on, so row 3 goes to 2017.
-                            RegisterAddr = (ushort)((uint)RegisterAddr2 + (uint)i * 2U);
+                            // values take 2011, 2013 and so on, so row 3 goes to 2017; rows 12 and
+                            // up follow the first 12 K-factors, row 12 at 2059 (as ReadKFactorTable).
+                            RegisterAddr = (ushort)((uint)RegisterAddr2 + (uint)i * 2U + (i < 12 ? 0U : 24U));
                             this.LanrovanWrite(RegisterAddr, (short)1, numArray, text1);
                         }
                         float num9 = float.Parse(text2, (IFormatProvider)CultureInfo.InvariantCulture);
@@ -196,8 +197,8 @@ namespace HitXMaster
                         if (this.devicePresent == "Y" && this.isConnected)
                         {
                             // Y values sit 24 registers after the X values, room for 12
-                            // two-register entries. Row 3 goes to 2041.
-                            RegisterAddr = (ushort)((uint)RegisterAddr2 + 24U + (uint)i * 2U);
+                            // two-register entries. Row 3 goes to 2041, row 12 to 2075.
+                            RegisterAddr = (ushort)((uint)RegisterAddr2 + 24U + (uint)i * 2U + (i < 12 ? 0U : 16U));
                             this.LanrovanWrite(RegisterAddr, (short)1, numArray, text2);
                         }
                         else

@@ -368,6 +368,7 @@ namespace HitXMaster
             // Client and driver are cleared with the port, so nothing keeps using a closed port.
             this._portClient = null;
             this._driver = null;
+            this.isConnected = false;
 
         }
 
