@@ -388,8 +388,9 @@ namespace HitXMaster
                         if (devicePresent == "Y" && isConnected)
                         {
                             // Each float takes two registers, so frequencies sit at 2011, 2013,
-                            // 2015 and so on. Row 3 goes to 2017.
-                            regAddr = (ushort)(2011 + i * 2);
+                            // 2015 and so on. Row 3 goes to 2017; from row 12 they skip the first
+                            // K-factor block, so row 12 goes to 2059.
+                            regAddr = (ushort)(2011 + (i < 12 ? 0 : 24) + i * 2);
                             LanrovanWrite(regAddr, numberOfRegisters, data, intData);
                         }
 
@@ -400,8 +401,9 @@ namespace HitXMaster
                         {
                             // K-factors start 24 registers after the frequencies, at 2035. Row 3
                             // goes to 2041. This leaves room for twelve float pairs in the
-                            // frequency block.
-                            regAddr = (ushort)(2011 + 24 + i * 2);
+                            // frequency block. From row 12 they follow the second frequency
+                            // block, so row 12 goes to 2075.
+                            regAddr = (ushort)(2011 + 24 + (i < 12 ? 0 : 16) + i * 2);
                                 LanrovanWrite(regAddr, numberOfRegisters, data, decData);
                         }
                         else

@@ -670,6 +670,7 @@ namespace HitXMaster
 		{
 			foreach (DataGridViewRow row in dataGridView1.Rows)
 			{
+				if (row.IsNewRow) continue;
 				// The point rows stay in place and only their cells are emptied, so the row count
 				// used by Table Points does not change.
 				row.Cells[1].Value = "";

@@ -72,8 +72,8 @@ namespace HitXMaster
 
             foreach (DataRow r in dataTable.Rows)
             {
-                // Index runs from n down to 1 and picks the register pair for this point.
-                index = n - rowCntr;
+                // Index runs from n - 1 down to 0 and picks the register pair for this point.
+                index = n - rowCntr - 1;
                 fc = r["Frequency"].ToString();
                 kfa = r["KFactor"].ToString();
 

@@ -1,0 +1,224 @@
+using System;
+using System.Drawing.Printing;
+using System.IO.Ports;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace HitXMaster.Tests
+{
+    public class DeviceJobsTests
+    {
+        /// <summary>
+        /// The stand-in's WRITE lines after its first skip lines, once count of them have come.
+        /// </summary>
+        internal static string[] Writes(FlowComputer device, int skip, int count)
+        {
+            Func<string[]> writes = () => device.Lines.Skip(skip).Where(l => l.StartsWith("WRITE")).ToArray();
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (writes().Length < count && watch.ElapsedMilliseconds < 5000)
+            {
+                System.Threading.Thread.Sleep(20);
+            }
+            return writes();
+        }
+
+        [Fact]
+        public void PrintFormSendsTheFormToThePrinterWhichIsMissingHere()
+        {
+            using (var device = new FlowComputer("/dev/ttyUSB94"))
+            using (var session = new FormSession(device.Link))
+            {
+                session.Get<TabControl>("tabControl3").SelectedTab = session.Get<TabPage>("tabHome");
+                // Mono finds no printer on this machine, as a PrintDocument on Windows with none.
+                var error = Assert.Throws<InvalidPrinterException>(() => session.Get<Button>("cmdPrintForm").PerformClick());
+                Assert.Equal("No printers are installed.", error.Message);
+            }
+        }
+
+        [Fact]
+        public void ProcessMonitorShowsReadingsAndUpdatesEverySecond()
+        {
+            using (var device = new FlowComputer("/dev/ttyUSB94"))
+            using (var session = new FormSession(device.Link))
+            {
+                session.Get<TabControl>("tabControl2").SelectedTab = session.Get<TabPage>("tabProcessMonitor");
+                session.Get<Button>("btnUpdateReadings").PerformClick();
+                Assert.Equal("123.500", session.Get<TextBox>("tbFlowRatePM").Text);
+                Assert.Equal("54321.500", session.Get<TextBox>("txtReadTotal").Text);
+
+                var rate = session.Get<TextBox>("txtResfreshRatePM");
+                rate.Text = "x";
+                session.Get<Button>("btnStartAutoUpdate").PerformClick();
+                Assert.StartsWith("Refresh Rate is not numeric", session.Messages.Single());
+
+                rate.Text = "1";
+                session.Get<Button>("btnStartAutoUpdate").PerformClick();
+                Func<int> reads = () => device.Lines.Count(l => l.StartsWith("READ 7006"));
+                int first = reads();
+                Assert.True(session.Pump(() => reads() >= first + 2, 3500));
+                session.Get<Button>("btnStopAutoUpdate").PerformClick();
+                int stopped = reads();
+                session.Pump(() => false, 1500);
+                Assert.Equal(stopped, reads());
+            }
+        }
+
+        [Fact]
+        public void SetTimeGivesTheDeviceThePcClockShownOnHome()
+        {
+            using (var device = new FlowComputer("/dev/ttyUSB94"))
+            using (var session = new FormSession(device.Link))
+            {
+                session.Get<TabControl>("tabControl3").SelectedTab = session.Get<TabPage>("tabHome");
+                session.Call("WriteOneRegister", (ushort)1200, "30");
+                var date = session.Get<Label>("lblDate");
+                Assert.True(session.Pump(() => date.Text.EndsWith("2030"), 3000));
+
+                session.Get<Button>("btnSetTime").PerformClick();
+                Assert.True(device.WaitForLine("WRITE 1205 = "));
+                Assert.True(session.Pump(() => date.Text == DateTime.Now.ToString("D", new System.Globalization.CultureInfo("en-US")), 3000));
+                Assert.Equal(DateTime.Now.ToString("HH: mm"), session.Get<Label>("lblTime").Text);
+            }
+        }
+
+        [Fact]
+        public void TotalsAlarmsAndIdsAreWrittenAndRead()
+        {
+            using (var device = new FlowComputer("/dev/ttyUSB94"))
+            using (var session = new FormSession(device.Link))
+            {
+                Func<string, string> click = name => { session.Get<Button>(name).PerformClick(); return name; };
+                Func<string, string> text = name => session.Get<TextBox>(name).Text;
+                session.Get<TabControl>("tabControl3").SelectedTab = session.Get<TabPage>("tabHome");
+                click("cmdReadTotal");
+                Assert.Equal("54321.500", text("txtReadTotal"));
+                session.Get<TextBox>("txtSetTotFlow").Text = "4321.5";
+                click("cmdSetTotal");
+                Assert.True(device.WaitForLine("WRITE 7011 = 4321.5"));
+                click("cmdClearTotal");
+                Assert.True(device.WaitForLine("WRITE 7011 = 0"));
+                Assert.Equal("0.000", text("txtReadTotal"));
+                session.Get<TextBox>("txtSetTotFlow").Text = "7";
+                click("cmdSetTotal");
+                Assert.True(device.WaitForLine("WRITE 7011 = 7"));
+                int before = device.Lines.Count;
+                click("btnClearTotal");
+                Assert.Equal(new[] { "WRITE 7011 = 0" }, Writes(device, before, 1));
+                click("cmdSerialNo");
+                Assert.Equal("12345678", text("txtIDNumber"));
+                click("cmdReadUnitID");
+                Assert.Equal("2.500", text("txtSoftwareVer"));
+
+                session.Get<TabControl>("tabControl3").SelectedTab = session.Get<TabPage>("tabOutputs");
+                session.Get<TextBox>("txtAlarmRate").Text = "321.5";
+                session.Get<TextBox>("txtAlarmTotal").Text = "98765.25";
+                click("cmdSetRateAlarm");
+                click("cmdSetTotalAlarm");
+                Assert.True(device.WaitForLine("WRITE 4014 = 321.5"));
+                Assert.True(device.WaitForLine("WRITE 4012 = 98765.25"));
+                session.Get<TextBox>("txtAlarmRate").Text = "";
+                session.Get<TextBox>("txtAlarmTotal").Text = "";
+                click("cmdGetRateAlarm");
+                click("cmdGetTotalAlarm");
+                Assert.Equal("321.500", text("txtAlarmRate"));
+                Assert.Equal("98765.250", text("txtAlarmTotal"));
+
+                session.Get<TabControl>("tabControl2").SelectedTab = session.Get<TabPage>("tabProcessMonitor");
+                click("cmdReadRate");
+                Assert.Equal("123.500", text("tbFlowRatePM"));
+                Assert.Empty(session.Messages);
+            }
+        }
+
+        [Fact]
+        public void OutputsAreWrittenAndLeavingThePageRestoresAlarmAndPulseModes()
+        {
+            using (var device = new FlowComputer("/dev/ttyUSB94"))
+            using (var session = new FormSession(device.Link))
+            {
+                session.Get<Button>("cmdDeviceConfig").PerformClick();
+                var tabs = session.Get<TabControl>("tabControl3");
+                tabs.SelectedIndex = 2;
+                Assert.True(session.Get<RadioButton>("rbAlarmOut1").Checked);
+                Assert.True(session.Get<RadioButton>("rbReleasePulse").Checked);
+
+                int before = device.Lines.Count;
+                foreach (string button in new[] { "rbAnalogOut3", "rbAlarmOut5", "rbTestPulse" })
+                {
+                    session.Get<RadioButton>(button).Checked = true;
+                }
+                session.Get<Button>("btnGet4000").PerformClick();
+                session.Get<Button>("btnGet4003").PerformClick();
+                session.Get<Button>("btnGet4011").PerformClick();
+                Assert.Equal(new[] { "2", "2", "5" }, new[] { "txtReg4000", "txtReg4003", "txtReg4011" }.Select(t => session.Get<TextBox>(t).Text));
+                Assert.Equal(2, session.Get<ComboBox>("cmbAnalogOut").SelectedIndex);
+
+                tabs.SelectedIndex = 0;
+                // The analog button being cleared writes its own value first, then the chosen one.
+                Assert.Equal(new[] { "WRITE 4005 = 1", "WRITE 4005 = 3", "WRITE 4011 = 5", "WRITE 4000 = 2", "WRITE 4011 = 2", "WRITE 4000 = 1" },
+                    Writes(device, before, 6));
+            }
+        }
+
+        [Theory]
+        [InlineData("rbAlarmOut0", "0")]
+        [InlineData("rbAlarmOut2", "2")]
+        [InlineData("rbAlarmOut4", "4")]
+        public void AlarmOutputRestoreWritesThePreviousMode(string mode, string value)
+        {
+            using (var device = new FlowComputer("/dev/ttyUSB94"))
+            using (var session = new FormSession(device.Link))
+            {
+                session.Get<TabControl>("tabControl3").SelectedIndex = 2;
+                // Another mode first, so that choosing this one changes the selection.
+                foreach (string button in new[] { mode == "rbAlarmOut4" ? "rbAlarmOut2" : "rbAlarmOut4", mode, "rbAlarmOut5", "rbAlarmOut1" })
+                {
+                    session.Get<RadioButton>(button).Checked = true;
+                }
+                Assert.Equal(new[] { "WRITE 4011 = " + value, "WRITE 4011 = 5", "WRITE 4011 = " + value },
+                    Writes(device, 0, 4).Skip(1));
+                Assert.Equal(value, session.Get<TextBox>("txt4011PrevValue").Text);
+            }
+        }
+
+        [Fact]
+        public void ReferenceConditionsSetTemperaturePressureAndUnits()
+        {
+            using (var device = new FlowComputer("/dev/ttyUSB94"))
+            using (var session = new FormSession(device.Link))
+            {
+                var tabs = session.Get<TabControl>("tabControl3");
+                tabs.SelectedTab = session.Get<TabPage>("tabInputs");
+                Func<string> shown = () => string.Join(" ", session.Get<TextBox>("txtRefTemp").Text, session.Get<Label>("labelRefTemp").Text,
+                    session.Get<TextBox>("txtRefPres").Text, session.Get<Label>("labelRefPres").Text);
+                var conditions = session.Get<ComboBox>("cmbRefConditions");
+                conditions.SelectedIndex = 1;
+                Assert.Equal("15 C 1.013 BAR", shown());
+                conditions.SelectedIndex = 0;
+                Assert.Equal("70 F 14.696 PSIA", shown());
+
+                session.Get<Button>("btnCalibrateInputs").PerformClick();
+                Assert.Equal("tabCalibrateInputs", tabs.SelectedTab.Name);
+            }
+        }
+
+        [Fact]
+        public void ClosingSavesThePortSettingsAndClosesThePort()
+        {
+            SerialPort port;
+            using (var device = new FlowComputer("/dev/ttyUSB94"))
+            using (var session = new FormSession(device.Link))
+            {
+                port = session.Get<SerialPort>("_uart");
+                Assert.True(port.IsOpen);
+                HitXCommon.Properties.Settings.Default.PortName = "COM9";
+                HitXCommon.Properties.Settings.Default.Baud = 4800;
+            }
+            Assert.False(port.IsOpen);
+            HitXCommon.Properties.Settings.Default.Reload();
+            Assert.Equal("/dev/ttyUSB94", HitXCommon.Properties.Settings.Default.PortName);
+            Assert.Equal(9600, HitXCommon.Properties.Settings.Default.Baud);
+        }
+    }
+}
