@@ -33,6 +33,8 @@ namespace HitXMaster.Tests
                 // Mono finds no printer on this machine, as a PrintDocument on Windows with none.
                 var error = Assert.Throws<InvalidPrinterException>(() => session.Get<Button>("cmdPrintForm").PerformClick());
                 Assert.Equal("No printers are installed.", error.Message);
+                Assert.Contains("PrintForm.Print", error.StackTrace);
+                Assert.Contains("PrintDocument.Print", error.StackTrace);
             }
         }
 
