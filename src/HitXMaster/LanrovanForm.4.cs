@@ -698,7 +698,7 @@ namespace HitXMaster
                 return;
             }     
         } 
-    
+
         private void downloadNewToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DownloadLog("N");
@@ -776,5 +776,5 @@ namespace HitXMaster
             }
             chart.Invalidate();
         }
-}
+    }
 }

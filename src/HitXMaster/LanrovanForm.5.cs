@@ -602,7 +602,7 @@ namespace HitXMaster
         }
 
 
-    
+
         private void cmbSlaveID_TextChanged(object sender, EventArgs e)
         {
             textBoxSlaveID.Text = cmbSlaveID.Text;
@@ -612,5 +612,5 @@ namespace HitXMaster
         {
             textBoxSlaveID.Text = cmbSlaveID.Text;
         }
-}
+    }
 }

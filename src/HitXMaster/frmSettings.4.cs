@@ -933,7 +933,7 @@ namespace HitXMaster
                 }
             }
         }
-    
+
         /// <summary>
         /// Writes the chosen item's code to the combo's register: the item's Value, or for Table
         /// Points the number shown. K-factor units have no register; the table is rescaled instead.
@@ -957,5 +957,5 @@ namespace HitXMaster
                 LanrovanWrite(tmpReg, 1, tmpByte, cbValue);
             }
         }
-}
+    }
 }

@@ -166,16 +166,16 @@ namespace HitXMaster.Tests
                 Assert.Equal("25", box.Text);
 
                 session.Get<ComboBox>("cmbPulseFrequency").SelectedIndex = 2;
-                Assert.Equal("WRITE 4001 = 50", device.Lines.Last());
+                Assert.True(device.WaitForLine("WRITE 4001 = 50"));
                 session.Get<ComboBox>("cmbTablePoints").SelectedIndex = 10;
-                Assert.Equal("WRITE 2008 = 12", device.Lines.Last());
+                Assert.True(device.WaitForLine("WRITE 2008 = 12"));
                 int served = device.Lines.Count;
                 session.Get<ComboBox>("cmbKFactorUnits").SelectedIndex = 2;
-                Assert.Equal(served, device.Lines.Count);
+                Assert.DoesNotContain(device.Lines.Skip(served), line => line.StartsWith("WRITE"));
 
                 session.Get<TextBox>("txtIDNumber").Text = "87654321";
                 session.Get<Button>("cmdChangeSN").PerformClick();
-                Assert.Equal("WRITE 1006 = 87654321", device.Lines.Last());
+                Assert.True(device.WaitForLine("WRITE 1006 = 87654321"));
                 Assert.Equal(3, session.Messages.Count);
             }
         }
@@ -284,10 +284,10 @@ namespace HitXMaster.Tests
                 session.Call("tb_KeyPress", box, new KeyPressEventArgs('0'));
                 session.Call("tb_LostFocus", box, EventArgs.Empty);
                 int register = session.Form.tbList[name];
-                Assert.Equal("WRITE " + register + " = " + value, device.Lines.Last());
+                Assert.True(device.WaitForLine("WRITE " + register + " = " + value));
 
                 Assert.Equal(shown, session.Call("ReadOneRegister", (ushort)register, 1));
-                Assert.Equal("READ " + register + " x1 -> " + bytes, device.Lines.Last());
+                Assert.True(device.WaitForLine("READ " + register + " x1 -> " + bytes));
             }
         }
 

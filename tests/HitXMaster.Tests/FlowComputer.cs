@@ -64,7 +64,20 @@ namespace HitXMaster.Tests
 
         public string Link { get; }
 
+        /// <summary>
+        /// The lines printed so far. The stand-in prints a line just before it replies, and the
+        /// line reaches this list a moment after the program has the reply: the getter waits for it.
+        /// </summary>
         public List<string> Lines
+        {
+            get
+            {
+                Thread.Sleep(50);
+                return this.Printed;
+            }
+        }
+
+        private List<string> Printed
         {
             get
             {
@@ -81,7 +94,7 @@ namespace HitXMaster.Tests
         public bool WaitForLine(string text, int timeoutMs = 5000)
         {
             var watch = Stopwatch.StartNew();
-            while (!this.Lines.Exists(line => line.Contains(text)))
+            while (!this.Printed.Exists(line => line.Contains(text)))
             {
                 if (watch.ElapsedMilliseconds > timeoutMs)
                 {
