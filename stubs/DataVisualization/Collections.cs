@@ -5,23 +5,25 @@ using System.Collections.Generic;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    public class ChartAreaCollection
+    public abstract class ChartElementCollection<T>
     {
-        private readonly List<ChartArea> items = new List<ChartArea>();
-        private readonly Chart chart;
+        private readonly List<T> items = new List<T>();
+        private readonly Func<T, string> name;
+        protected readonly Chart chart;
 
-        internal ChartAreaCollection(Chart chart)
+        internal ChartElementCollection(Chart chart, Func<T, string> name)
         {
             this.chart = chart;
+            this.name = name;
         }
 
         public int Count => items.Count;
 
-        public ChartArea this[int index] => items[index];
+        public T this[int index] => items[index];
 
-        public ChartArea this[string name] => items.Find(item => item.Name == name);
+        public T this[string name] => items.Find(item => this.name(item) == name);
 
-        public void Add(ChartArea item)
+        public virtual void Add(T item)
         {
             items.Add(item);
             chart.Invalidate();
@@ -34,56 +36,30 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    public class LegendCollection
+    public class ChartAreaCollection : ChartElementCollection<ChartArea>
     {
-        private readonly List<Legend> items = new List<Legend>();
-        private readonly Chart chart;
-
-        internal LegendCollection(Chart chart)
+        internal ChartAreaCollection(Chart chart) : base(chart, item => item.Name)
         {
-            this.chart = chart;
-        }
-
-        public int Count => items.Count;
-
-        public Legend this[int index] => items[index];
-
-        public Legend this[string name] => items.Find(item => item.Name == name);
-
-        public void Add(Legend item)
-        {
-            items.Add(item);
-            chart.Invalidate();
-        }
-
-        public void Clear()
-        {
-            items.Clear();
-            chart.Invalidate();
         }
     }
 
-    public class SeriesCollection
+    public class LegendCollection : ChartElementCollection<Legend>
     {
-        private readonly List<Series> items = new List<Series>();
-        private readonly Chart chart;
-
-        internal SeriesCollection(Chart chart)
+        internal LegendCollection(Chart chart) : base(chart, item => item.Name)
         {
-            this.chart = chart;
+        }
+    }
+
+    public class SeriesCollection : ChartElementCollection<Series>
+    {
+        internal SeriesCollection(Chart chart) : base(chart, item => item.Name)
+        {
         }
 
-        public int Count => items.Count;
-
-        public Series this[int index] => items[index];
-
-        public Series this[string name] => items.Find(item => item.Name == name);
-
-        public void Add(Series item)
+        public override void Add(Series item)
         {
             item.Chart = chart;
-            items.Add(item);
-            chart.Invalidate();
+            base.Add(item);
         }
 
         public Series Add(string name)
@@ -91,12 +67,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             var item = new Series(name);
             Add(item);
             return item;
-        }
-
-        public void Clear()
-        {
-            items.Clear();
-            chart.Invalidate();
         }
     }
 }
