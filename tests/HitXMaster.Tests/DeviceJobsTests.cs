@@ -1,5 +1,5 @@
 using System;
-using System.Drawing.Printing;
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
@@ -23,18 +23,49 @@ namespace HitXMaster.Tests
             return writes();
         }
 
+        /// <summary>
+        /// The printer stand-in's output (stubs/printer/start.sh DIR makes DIR/printed.ps; CUPS_SERVER
+        /// is DIR/cups.sock), emptied so the next job is all it holds.
+        /// </summary>
+        internal static string EmptyPrinterOutput()
+        {
+            string server = Environment.GetEnvironmentVariable("CUPS_SERVER");
+            Assert.False(string.IsNullOrEmpty(server), "CUPS_SERVER is not set: start the printer stand-in (README)");
+            string file = Path.Combine(Path.GetDirectoryName(server), "printed.ps");
+            File.WriteAllText(file, "");
+            return file;
+        }
+
+        /// <summary>
+        /// The PostScript job in file once cupsd, which writes it in the background, has ended it.
+        /// </summary>
+        internal static string PrintedJob(string file)
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            string job = File.ReadAllText(file);
+            while (!job.TrimEnd().EndsWith("%%EOF") && watch.ElapsedMilliseconds < 10000)
+            {
+                System.Threading.Thread.Sleep(100);
+                job = File.ReadAllText(file);
+            }
+            return job;
+        }
+
         [Fact]
-        public void PrintFormSendsTheFormToThePrinterWhichIsMissingHere()
+        public void PrintFormSendsTheFormToThePrinter()
         {
             using (var device = new FlowComputer("/dev/ttyUSB94"))
             using (var session = new FormSession(device.Link))
             {
                 session.Get<TabControl>("tabControl3").SelectedTab = session.Get<TabPage>("tabHome");
-                // Mono finds no printer on this machine, as a PrintDocument on Windows with none.
-                var error = Assert.Throws<InvalidPrinterException>(() => session.Get<Button>("cmdPrintForm").PerformClick());
-                Assert.Equal("No printers are installed.", error.Message);
-                Assert.Contains("PrintForm.Print", error.StackTrace);
-                Assert.Contains("PrintDocument.Print", error.StackTrace);
+                string file = EmptyPrinterOutput();
+                session.Get<Button>("cmdPrintForm").PerformClick();
+                // One page of PostScript on landscape paper: the media is wider than high.
+                string job = PrintedJob(file);
+                Assert.StartsWith("%!PS", job);
+                Assert.Contains("%%Pages: 1", job);
+                var media = System.Text.RegularExpressions.Regex.Match(job, @"%%DocumentMedia: \S+ (\d+) (\d+)");
+                Assert.True(int.Parse(media.Groups[1].Value) > int.Parse(media.Groups[2].Value), media.Value);
             }
         }
 

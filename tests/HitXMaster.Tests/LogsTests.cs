@@ -1,5 +1,4 @@
 using System;
-using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -82,9 +81,15 @@ namespace HitXMaster.Tests
                 Assert.Equal(rows, Shown(session, "gvDailyLog"));
                 Assert.Equal(24, session.Get<Chart>("chartDaily").Series[0].Points.Count);
 
-                // Mono has no printer here: Print() throws once the lines are ready.
-                Assert.Throws<InvalidPrinterException>(() => Click(session, "printToolStripMenuItem"));
-                Assert.Equal(string.Concat(rows.Select(r => string.Join(",", r) + Environment.NewLine)), session.Get<string>("stringToPrint"));
+                // The log's lines, as the job starts, all fit on its one page.
+                string printed = DeviceJobsTests.EmptyPrinterOutput(), lines = null;
+                session.Get<System.Drawing.Printing.PrintDocument>("printDocument1").BeginPrint += (s, e) => lines = session.Get<string>("stringToPrint");
+                Click(session, "printToolStripMenuItem");
+                Assert.Equal(string.Concat(rows.Select(r => string.Join(",", r) + Environment.NewLine)), lines);
+                Assert.Equal("", session.Get<string>("stringToPrint"));
+                string job = DeviceJobsTests.PrintedJob(printed);
+                Assert.StartsWith("%!PS", job);
+                Assert.Contains("%%Pages: 1", job);
             }
         }
 
