@@ -35,8 +35,9 @@ namespace HitXMaster
             System.Configuration.RegexStringValidator val = new System.Configuration.RegexStringValidator(@"^[-+]?[0-9]*\.?[0-9]+$");
             try
             {
-                // If the text does not match the pattern, Validate throws an ArgumentException,
-                // which is caught below so the timer is left as it was.
+                // If the text does not match the pattern, Validate throws an ArgumentException, and
+                // a fraction such as 2.5 makes Convert.ToInt32 throw a FormatException; both are
+                // caught below so the timer is left as it was.
                 val.Validate(txtResfreshRatePM.Text);
 
                 // The text box holds seconds and the timer takes milliseconds. For example, "5"
@@ -50,7 +51,7 @@ namespace HitXMaster
                 btnStartAutoUpdate.Enabled=false;
                 btnStopAutoUpdate.Enabled=true ;
             }
-            catch (ArgumentException er)
+            catch (Exception er) when (er is ArgumentException || er is FormatException)
             {
                 MessageBox.Show("Refresh Rate is not numeric: " + er, "HIT-4", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
             }
@@ -78,8 +79,8 @@ namespace HitXMaster
                 // values from the device throw ArgumentOutOfRangeException.
                 DateTime dtDate = new DateTime(tempUS[0] + 2000, tempUS[1], tempUS[2], tempUS[3], tempUS[4], tempUS[5]);
                 lblDate.Text = (dtDate.ToString("D", CultureInfo.CreateSpecificCulture("en-US")));
-                // This uses the "HH: mm" format, so 14:05 is shown as "14: 05".
-                lblTime.Text = dtDate.ToString(@"HH: mm");
+                // This uses the "HH:mm" format, so 14:05 is shown as "14:05".
+                lblTime.Text = dtDate.ToString(@"HH:mm");
 
                 lblDate.ForeColor = System.Drawing.Color.Black;
                 lblTime.ForeColor = System.Drawing.Color.Black;
@@ -139,7 +140,7 @@ namespace HitXMaster
                 tempUS = ReadU16(1200, 6);
                 DateTime dtDate = new DateTime(tempUS[0] + 2000, tempUS[1], tempUS[2], tempUS[3], tempUS[4], tempUS[5]);
                 lblDate.Text = (dtDate.ToString("D", CultureInfo.CreateSpecificCulture("en-US")));
-                lblTime.Text = dtDate.ToString(@"HH: mm");
+                lblTime.Text = dtDate.ToString(@"HH:mm");
 
                 lblDate.ForeColor = System.Drawing.Color.Black;
                 lblTime.ForeColor = System.Drawing.Color.Black;
@@ -216,15 +217,15 @@ namespace HitXMaster
                 tempString = string.Empty;
                 tempString = ReadOneRegister(RegisterAddress: (ushort)8020, HoldingRegCount: (ushort)1); // flow temp
                 txtTemperature.Text = tempString;
-                // The measured temperature and pressure are also used as the reference values on
-                // the form.
-                txtRefTemp.Text = tempString;
+                // The reference temperature, pressure and density are the device's own reference
+                // values, not the flow readings.
+                txtRefTemp.Text = ReadOneRegister(RegisterAddress: (ushort)8003, HoldingRegCount: (ushort)1);
                 tempString = ReadOneRegister(RegisterAddress: (ushort)8021, HoldingRegCount: (ushort)1); // flow pres
                 txtPressure.Text = tempString;
-                txtRefPres.Text = tempString;
+                txtRefPres.Text = ReadOneRegister(RegisterAddress: (ushort)8007, HoldingRegCount: (ushort)1);
 
 
-                txtRefDensity.Text = ReadOneRegister(RegisterAddress: (ushort)8022, HoldingRegCount: (ushort)1);
+                txtRefDensity.Text = ReadOneRegister(RegisterAddress: (ushort)8011, HoldingRegCount: (ushort)1);
                 txtZCompressibility.Text = ReadOneRegister(RegisterAddress: (ushort)8023, HoldingRegCount: (ushort)1);
 
             }
@@ -407,15 +408,14 @@ namespace HitXMaster
                 txtReg4000.Text = PulseMode.ToString();
                 switch (PulseMode)
                 {
-                    // Mode 0 also forces register 4003 (pulse scale) to 0 on the device. The byte
-                    // buffer is sized from the register type but then replaced by a 4-byte Int32,
-                    // reversed into big-endian order.
+                    // Mode 0 also forces register 4003 (pulse scale) to 0 on the device, as a
+                    // two-byte U16 reversed into big-endian order.
                     case 0:
                         string regname = regDef[4003];
                         UInt32 regtype = regTypes[regname];
                         byte[] nArray = new byte[regtype];
 
-                        nArray = BitConverter.GetBytes(0);
+                        nArray = BitConverter.GetBytes((short)0);
                         Array.Reverse(nArray);
                         LanrovanWrite(4003, 1, nArray, "0");
 

@@ -39,9 +39,10 @@ namespace HitXMaster
                     ushort RegisterAddr3 = tbList.ElementAt(i).Value;
                     RegisterAddr2 = RegisterAddr3;
                     // Registers 7005, 7006, 7007 and 7013 are never written by the bulk download, nor
-                    // 9999 (K-factor units, no device register). Every other register in tbList is
+                    // 9999 (K-factor units, no device register), nor the Process Monitor's copy of
+                    // 7011, which Home's Total Flow writes. Every other register in tbList is
                     // written in the dictionary's order.
-                    if (!(RegisterAddr3 == 7005 | RegisterAddr3 == 7006 | RegisterAddr3 == 7007 | RegisterAddr3 == 7013 | RegisterAddr3 == 9999))
+                    if (!(RegisterAddr3 == 7005 | RegisterAddr3 == 7006 | RegisterAddr3 == 7007 | RegisterAddr3 == 7013 | RegisterAddr3 == 9999 | key == "tbFlowTotalPM"))
                     {
                         // The register's type name selects both the conversion below and the
                         // buffer length taken from regTypes.
@@ -53,7 +54,8 @@ namespace HitXMaster
                         {
                             TextBox textBox = new TextBox();
                             textBox.Name = key;
-                            textBox.Text = this.Controls.Find(key, true)[0].Text;
+                            // The average goes to the device in pulses/gal, whatever unit is shown.
+                            textBox.Text = this.Controls.Find(key == "txtAvgKFactor" ? "txtAvgKFactorGal" : key, true)[0].Text;
                             str2 = textBox.Text;
                             // Only plain decimals pass, with an optional sign and an optional
                             // fraction. Exponents, thousands separators and empty text fail and
@@ -106,10 +108,14 @@ namespace HitXMaster
                             }
                             catch (Exception ex)
                             {
-                                // Answering No abandons the whole download at this point.
-                                // Answering Yes moves on to the write and then the next register.
+                                // Answering No abandons the whole download at this point, with the
+                                // edits' handlers back. Answering Yes skips this register.
                                 if (MessageBox.Show(textBox.Name + " value " + textBox.Text + " has invalid value. Would you like to Continue?", "Warning: " + ex.Message, MessageBoxButtons.YesNo) == DialogResult.No)
+                                {
+                                    EnableEvents();
                                     return;
+                                }
+                                continue;
                             }
                         }
                         else if (key.Contains("cmb"))
@@ -132,8 +138,8 @@ namespace HitXMaster
                 // held.
                 RegisterAddr2 = (ushort)2011;
                 // num1 is Table Points minus one and the loop runs inclusive. With 10 points, rows
-                // 0 to 9 are sent, so the grid needs at least 10 rows.
-                if (rowCount > num1)
+                // 0 to 9 are sent, so the grid needs at least 10 rows besides its new row.
+                if (rowCount - 1 > num1)
                 {
                     // Row i is cell 1, the X value, and cell 2, the Y value. Both are parsed with
                     // the invariant culture, so they need '.' as the decimal separator.
@@ -142,7 +148,8 @@ namespace HitXMaster
                         text1 = dataGridView1.Rows[(int)i].Cells[1].Value.ToString();
                         text2 = dataGridView1.Rows[(int)i].Cells[2].Value.ToString();
                         num3 = float.Parse(text1, (IFormatProvider)CultureInfo.InvariantCulture);
-                        num4 = float.Parse(text2, (IFormatProvider)CultureInfo.InvariantCulture);
+                        // The device takes pulses/gal whatever unit the grid shows.
+                        num4 = (float)(float.Parse(text2, (IFormatProvider)CultureInfo.InvariantCulture) * GetConversionFactor(DeviceType, cmbKFactorUnits.Text, true));
                         string s;
                         // The X value is always sent rounded to 3 decimals. The Y value is rounded
                         // to the K-factor decimals chosen, for example 1.23456 with "2" is sent as
@@ -210,8 +217,8 @@ namespace HitXMaster
                 }
                 else
                     MessageBox.Show("K-Factor table has less rows than Table Points requires.");
-                // Events are re-enabled only when the loop finishes. The early returns above skip
-                // this.
+                // Events are re-enabled when the loop finishes. The early return for a lost
+                // connection above skips this.
                 EnableEvents();
                 MessageBox.Show("All configuration data has been written to the device.");
             }

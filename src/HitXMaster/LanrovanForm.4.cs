@@ -339,9 +339,9 @@ namespace HitXMaster
                 float decNum = 0;
                 byte[] data = new byte[4];
 
-                // The grid must hold at least tablePts rows before anything is written; otherwise
-                // nothing is sent and the user is told the table is too short.
-                if (rows >= tablePts)
+                // The grid must hold tablePts + 1 rows besides its new row before anything is
+                // written; otherwise nothing is sent and the user is told the table is too short.
+                if (rows - 1 > tablePts)
                 {
 
                     for (ushort i = 0; i <= (tablePts); i++)
@@ -352,7 +352,8 @@ namespace HitXMaster
                         // Both cells are parsed with the invariant culture, so the grid must use a
                         // dot as the decimal separator whatever the Windows regional settings are.
                         freqNum = float.Parse(intData, CultureInfo.InvariantCulture);
-                        decNum = float.Parse(decData, CultureInfo.InvariantCulture);
+                        // The device takes pulses/gal whatever unit the grid shows, as cmdSetFreq sends.
+                        decNum = (float)(float.Parse(decData, CultureInfo.InvariantCulture) * GetConversionFactor(DeviceType, cmbKFactorUnits.Text, true));
 
                         // The frequency is always rounded to three decimals. The K-factor is
                         // rounded to the number of decimals chosen in cmbKFactorDec. With "1", a

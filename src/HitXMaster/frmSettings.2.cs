@@ -603,6 +603,7 @@ namespace HitXMaster
                 string regValue = ReadOneRegister(7011,1);
                 txtSetTotFlow.Text = regValue;
                 txtReadTotal.Text = regValue;
+                tbFlowTotalPM.Text = regValue;
                 txtSetTotFlow.ForeColor = Color.Black;
                 // Get instantaneous flow rate
                 readVal2 = LanrovanRead(7006, 1); 

@@ -30,8 +30,7 @@ namespace HitXMaster
 
         /// <summary>
         /// Detaches the text box and combo handlers so the fields can be filled in code without
-        /// triggering edits. Removing a handler that isn't attached does nothing, but every call to
-        /// EnableEvents adds another copy, so calls must stay paired.
+        /// triggering edits. Removing a handler that isn't attached does nothing.
         /// </summary>
         private void DisableEvents()
         {
@@ -65,11 +64,12 @@ namespace HitXMaster
             cmbKFactorUnits.SelectedIndexChanged -= new System.EventHandler(cb_Changed);
         }
         /// <summary>
-        /// Reattaches the handlers that DisableEvents removed. Calling this twice without a Disable
-        /// in between makes each handler fire twice.
+        /// Reattaches the handlers that DisableEvents removed, one copy of each however often it
+        /// is called.
         /// </summary>
         private void EnableEvents()
         {
+            DisableEvents();
             txtSetTotFlow.KeyPress += new KeyPressEventHandler(tb_KeyPress);
             txtSetTotFlow.LostFocus += new EventHandler(tb_LostFocus);
             txtSampleTime.KeyPress += new KeyPressEventHandler(tb_KeyPress);
@@ -157,14 +157,19 @@ namespace HitXMaster
 
                 string[] strIARR = template;
                 string[] lines = System.IO.File.ReadAllLines(System.IO.Path.GetFullPath(objop.FileName), Encoding.UTF8);
-                // Only the first line is checked for compatibility. A file with fewer lines than
-                // the template throws inside the loop below.
-                if (!lines[0].Contains("Software Ver."))
+                // The first line is checked for compatibility, and the file must hold every slot
+                // up to the last K-factor line.
+                if (lines.Length < kfIndex + 40 || !lines[0].Contains("Software Ver."))
                 {
                     MessageBox.Show("The requested file is not compatible with " +
                         "this version of Device Configuration.");
                     return;
                 }
+                // The radio buttons are checked below to show the file's outputs; their write
+                // handler is detached meanwhile, as in ReadConfiguration.
+                RadioButton[] outputButtons = { rbAnalogOut1, rbAnalogOut2, rbAnalogOut3, rbAnalogOut4, rbAlarmOut0, rbAlarmOut1, rbAlarmOut2, rbAlarmOut4, rbAlarmOut5 };
+                foreach (RadioButton rb in outputButtons)
+                    rb.CheckedChanged -= new EventHandler(radioButton_CheckedChanged);
                 for (int i = 0; i < strIARR.Length; i++)
                 {
                     if (strIARR[i].Contains("txt"))
@@ -235,6 +240,8 @@ namespace HitXMaster
                     }
                     ProgressBar2.PerformStep();
                 }// End of for "for (int i = 0; i < strIARR.Length; i++)".
+                foreach (RadioButton rb in outputButtons)
+                    rb.CheckedChanged += new EventHandler(radioButton_CheckedChanged);
 
                 // The point count comes from the value just loaded into cmbTablePoints, so the
                 // table size follows the file.

@@ -58,7 +58,7 @@ namespace HitXMaster
                 File.WriteAllText(tmpF, tmp);
 
                 // Unassigned slots stay null and are written as empty lines. The file is therefore
-                // always 100 lines, and a gap such as slot 5 or 11 keeps later settings at their
+                // always 100 lines, and a gap such as slot 23 keeps later settings at their
                 // positions.
                 string[] lines = new string[100];
                 string[] lines2 = new string[100];
@@ -66,8 +66,8 @@ namespace HitXMaster
                 // Index of the last table row that holds real data. For example, Table Points "8"
                 // gives p = 7, so rows 0..7 are written from the grid.
                 int p = Convert.ToInt16(cmbTablePoints.Text) - 1;
-                // Counts every grid row, including rows past p. The writes below need kfIndex + 20
-                // + c to stay within 100, or the array index throws.
+                // Counts every grid row, including rows past p and the new row. The writes below
+                // need kfIndex + 20 + c to stay within 100, or the array index throws.
                 int c = dataGridView1.Rows.Count;
                 string cellValue = String.Empty;
                 string cellValue2 = String.Empty;
@@ -78,14 +78,16 @@ namespace HitXMaster
                 lines[2] = "Password        = " + Fill_Left(txtPassword.Text);
                 lines[3] = "LockUnit        = " + Fill_Left(cmbLockUnit.Text);
                 lines[4] = "Sample Time     = " + Fill_Left(txtSampleTime.Text);
+                lines[5] = "Contract Hour   = " + Fill_Left(txtContrHour.Text);
                 lines[6] = "Turbine SN      = " + Fill_Left(txtTurbineSN.Text);
                 lines[7] = "FLow Units      = " + Fill_Left(cmbFLowUnits.Text);
                 lines[8] = "Total Decimal   = " + Fill_Left(cmbTotalDec.Text);
                 lines[9] = "Rate Time       = " + Fill_Left(cmbRateTime.Text);
                 lines[10] = "Rate Decimal    = " + Fill_Left(cmbRateDecimal.Text);
+                lines[11] = "Cutoff Freq.    = " + Fill_Left(txtCutoffFreq.Text);
                 lines[12] = "K-Factor Dec.   = " + Fill_Left(cmbKFactorDec.Text);
                 lines[13] = "Table Points    = " + Fill_Left(cmbTablePoints.Text);
-                lines[14] = "Avg. K-Factor   = " + Fill_Left(txtAvgKFactorGal.Text);
+                lines[14] = "Avg. K-Factor   = " + Fill_Left(txtAvgKFactor.Text);
                 lines[15] = "K-Factor Method = " + Fill_Left(cmbKFMethod.Text);
                 lines[16] = "Set Total Flow  = " + Fill_Left(txtSetTotFlow.Text);
                 lines[17] = "Analog Out      = " + Fill_Left(cmbAnalogOut.Text);
@@ -102,7 +104,7 @@ namespace HitXMaster
 
                 // If the grid is too short, the table slots are left empty. The file is still
                 // written below with the settings alone.
-                if (c >= p)
+                if (c - 1 > p)
                 {
                     for (UInt16 co = 0; co < c; co++)
                     {
@@ -384,11 +386,13 @@ namespace HitXMaster
             lines[2] = "Password        = " + Fill_Left(txtPassword.Text);
             lines[3] = "LockUnit        = " + Fill_Left(cmbLockUnit.Text);
             lines[4] = "Sample Time     = " + Fill_Left(txtSampleTime.Text);
+            lines[5] = "Contract Hour   = " + Fill_Left(txtContrHour.Text);
             lines[6] = "Turbine SN      = " + Fill_Left(txtTurbineSN.Text);
             lines[7] = "FLow Units      = " + Fill_Left(cmbFLowUnits.Text);
             lines[8] = "Total Decimal   = " + Fill_Left(cmbTotalDec.Text);
             lines[9] = "Rate Time       = " + Fill_Left(cmbRateTime.Text);
             lines[10] = "Rate Decimal    = " + Fill_Left(cmbRateDecimal.Text);
+            lines[11] = "Cutoff Freq.    = " + Fill_Left(txtCutoffFreq.Text);
             lines[12] = "K-Factor Dec.   = " + Fill_Left(cmbKFactorDec.Text);
             lines[13] = "Table Points    = " + Fill_Left(cmbTablePoints.Text);
             lines[14] = "Avg. K-Factor   = " + Fill_Left(txtAvgKFactor.Text);
@@ -402,14 +406,13 @@ namespace HitXMaster
             lines[25] = "K-Factor Units  = " + Fill_Left(cmbKFactorUnits.Text);
             lines[26] = "Comment         = " + txtComment.Text.Replace(Environment.NewLine, "  ");
 
-            if (c >= p)
+            if (c - 1 > p)
             {
                 for (UInt16 co = 0; co <= 19; co++)
                 {
                     if (co <= p)
                     {
-                        // Unlike the save path, rows 0..p must have non-null cells here. A null
-                        // Value throws NullReferenceException.
+                        // Rows 0..p are table rows here, never the grid's empty new row.
                         cellValue = dataGridView1.Rows[co].Cells[1].Value.ToString();
                         MyDouble = Convert.ToDouble(cellValue);
                         cellValue = MyDouble.ToString("#.000");
@@ -943,7 +946,7 @@ namespace HitXMaster
             var cb = (ComboBox)sender;
             if (cb.Name == "cmbKFactorUnits")
             {
-                ConvertKFactorTable(cb.Text, false);
+                ConvertKFactorTable(cb.Text, false, false);
                 return;
             }
             if (cb.SelectedIndex < 0)

@@ -411,7 +411,7 @@ namespace HitXMaster
                             this.LanrovanWrite(uintRegNo, 1, uintPDU, strVal);
                             // The combo index equals the output value, so the combo list has to
                             // keep one entry per value 0 to 5.
-                            cmbAlarmOut.SelectedIndex = intVal;
+                            cmbAlarmOut.SelectedIndex = Convert.ToInt16(strVal);
                             //Save previous state.
                             this.txtReg4011.Text = strVal;
                             // The remembered mapping is shown so the restore value is visible.
@@ -524,9 +524,9 @@ namespace HitXMaster
             {
                String dataStr = string.Empty;
                dataStr = this.ReadOneRegister(4011, 1); ;
-               // A read that failed returns text containing "Error"; the tab index is still
-               // recorded so the leave logic below stays consistent.
-               if (dataStr.Contains("Error"))
+               // A read that failed, or none when disconnected, returns ""; the tab index is
+               // still recorded so the leave logic below stays consistent.
+               if (dataStr == "" || dataStr.Contains("Error"))
                {
                    MessageBox.Show("Device is disconnected or not present.");
                    iTabPagePrev = (Int16)tabControl3.SelectedIndex;
@@ -537,10 +537,12 @@ namespace HitXMaster
                 rbAlarmOut5.CheckedChanged -= new EventHandler(this.radioButton_CheckedChanged);
                 rbAlarmOut1.CheckedChanged -= new EventHandler(this.radioButton_CheckedChanged);
 
-                // Any mapping other than 5 is shown as rbAlarmOut1, the restore-previous choice.
+                // Any mapping other than 5 is shown as rbAlarmOut1, the restore-previous choice,
+                // and kept as the mapping that leaving the page writes back.
                 if (settingOutF != 5)
                 {
                     rbAlarmOut1.Checked = true;
+                    irbAlarmOutPrev = settingOutF;
                 }
                 else
                 {
@@ -557,6 +559,7 @@ namespace HitXMaster
                 if (settingTestPulseF != 2)
                 {
                     rbReleasePulse.Checked = true;
+                    sPulsePreviousValue = settingTestPulseF.ToString();
                 }
                 else
                 {

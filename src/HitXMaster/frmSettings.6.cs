@@ -17,7 +17,6 @@ namespace HitXMaster
 		private double ConvertKFactorTable(string KFactorUnit, bool onlyConversionFactor)
 		{
 			Cursor.Current = Cursors.WaitCursor;
-			DisableEvents();
 			double conversionFactor = 1;
 			string unitType = KFactorUnit == "" ? cmbKFactorUnits.Text : KFactorUnit;
 			string kfu = dataGridView1.Columns[2].HeaderText;
@@ -27,7 +26,6 @@ namespace HitXMaster
 			// The units already match, so it returns before anything is divided.
 			if (kfu == unitType)
 			{
-				EnableEvents();
 				Cursor.Current = Cursors.Default;
 				return conversionFactor;
 			}
@@ -128,7 +126,6 @@ namespace HitXMaster
 
 			if (onlyConversionFactor == true)
 			{
-				EnableEvents();
 				Cursor.Current = Cursors.Default;
 				return conversionFactor;
 			}
@@ -183,7 +180,7 @@ namespace HitXMaster
 
 			// If the grid has too few rows, nothing is converted and the header keeps its old
 			// units.
-			if (fRows >= tablePoints)
+			if (fRows - 1 > tablePoints)
 			{
 				for (ushort d = 0; d <= tablePoints; d++)
 				{
@@ -235,7 +232,6 @@ namespace HitXMaster
 				MessageBox.Show("K-Factor table has less rows than Table Points requires.");
 			}
 
-			EnableEvents();
 			Cursor.Current = Cursors.Default;
 			return conversionFactor;
 		}
@@ -287,7 +283,7 @@ namespace HitXMaster
 				{
 					Cursor.Current = Cursors.WaitCursor;
 					DisableEvents();
-					if (fRows >= tablePoints)
+					if (fRows - 1 > tablePoints)
 					{
 						for (ushort d = 0; d <= tablePoints; d++)
 						{
@@ -304,7 +300,7 @@ namespace HitXMaster
 					// just above to gal or acf according to DeviceType.
 					MoveGrid1ToGrid2InGallons(cmbKFactorUnits.Text);
 
-					if (fRows >= tablePoints)
+					if (fRows - 1 > tablePoints)
 					{
 						switch (cmbKFactorUnits.Text)
 						{

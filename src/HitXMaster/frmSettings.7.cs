@@ -25,10 +25,9 @@ namespace HitXMaster
         private double ConvertKFactorTable(string KFactorUnit, bool onlyConversionFactor, bool fromUnitToGallons)
         {
 
-            // The wait cursor and DisableEvents are undone on both return paths below. Any new
-            // early return must restore them too.
+            // The wait cursor is undone on both return paths below. Any new early return must
+            // restore it too. Events are left to the callers' DisableEvents/EnableEvents pair.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-            DisableEvents();
             double conversionFactor = 1;
 
             string currKFactorUnit;
@@ -43,7 +42,6 @@ namespace HitXMaster
             // Lookup-only mode. The caller gets the factor and no text box or grid is changed.
             if (onlyConversionFactor)
             {
-                EnableEvents();
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 return conversionFactor;
             }
@@ -105,7 +103,7 @@ namespace HitXMaster
 
             // When this check fails, only a message is shown. The averages above have still been
             // updated.
-            if (dataGridRows >= numOfPoints)
+            if (dataGridRows - 1 > numOfPoints)
             {
 
                 for (U16 i = 0; i <= numOfPoints; i++)
@@ -178,7 +176,6 @@ namespace HitXMaster
                 System.Windows.Forms.MessageBox.Show("K-Factor table has less rows than Table Points requires.");
             }
 
-            EnableEvents();
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             return conversionFactor;
         }
@@ -190,7 +187,6 @@ namespace HitXMaster
         /// </summary>
         private void MoveGrid1ToGrid2InGallons(string KFactorUnit)
         {
-            DisableEvents();
 
             double conversionFactor = 1;
             string currKFactorUnitIn2;
@@ -214,7 +210,7 @@ namespace HitXMaster
             kfac = System.Convert.ToDouble(txtAvgKFactor.Text) * conversionFactor;
             txtAvgKFactorGal.Text = string.Format("{0:0.000}", kfac);
 
-            if (dataGridRows >= numOfPoints)
+            if (dataGridRows - 1 > numOfPoints)
             {
 
                 for (U16 i = 0; i <= numOfPoints; i++)
@@ -262,7 +258,6 @@ namespace HitXMaster
                 System.Windows.Forms.MessageBox.Show("K-Factor table has less rows than Table Points requires.");
             }
 
-            EnableEvents();
         }
 
         /// <summary>
@@ -659,10 +654,10 @@ namespace HitXMaster
                 double avgKFactor = 0;
                 double avgKFactorDisplayedGal = 0;
                 double avgKFactorDisplayed = 0;
-                double maxGal = 999999;
+                double maxGal = double.MaxValue;
                 double maxGalr = 0;
                 double maxDisplayed = 0;
-                double maxDisplayedr = 999999 ;
+                double maxDisplayedr = double.MaxValue;
 
                 // Detect the unit of the Excel Register
                 string tmpStr;
@@ -708,10 +703,11 @@ namespace HitXMaster
                         break;
                 }
 
-                conversionFactor = GetConversionFactor(DeviceType, tmpStr, false);
+                conversionFactor = GetConversionFactor(DeviceType, tmpStr, true);
                 // This overrides the index set by the switch. An unmatched name gives -1, which
                 // clears the combo selection.
                 cmbKFactorUnits.SelectedIndex = cmbKFactorUnits.FindStringExact(tmpStr);
+                dataGridView1.Columns[2].HeaderText = "K-Factor (Pulses/" + cmbKFactorUnits.Text + ")";
 
                 // Now Change back to units in from Excel
                 for (int i = 0; i < dtKFactor.Rows.Count; i++)
@@ -729,11 +725,10 @@ namespace HitXMaster
 
                 dataGridView2.DataSource = dtKFactor;
                 // The displayed "average" is the midpoint of the smallest and largest K-factor,
-                // not the mean. For a minimum of 9.8 and a maximum of 10.2 it shows 10.0. The
-                // 999999 and 0 starting values assume every K-factor lies between them.
+                // not the mean. For a minimum of 9.8 and a maximum of 10.2 it shows 10.0.
                 for (int i = 0; i < dtKFactor.Rows.Count; i++)
                 {
-                    avgKFactorDisplayedGal = ((System.Convert.ToDouble(dtKFactor.Rows[i][2])) * conversionFactor);
+                    avgKFactorDisplayedGal = System.Convert.ToDouble(dtKFactor.Rows[i][2]);
                     avgKFactorDisplayed = System.Convert.ToDouble(dt.Rows[i][2]);
 
                     if (avgKFactorDisplayedGal < maxGal)

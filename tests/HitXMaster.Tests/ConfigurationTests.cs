@@ -91,7 +91,7 @@ namespace HitXMaster.Tests
                     "txtSampleTime=10", "txtContrHour=8", "txtTurbineSN=1234567", "cmbFLowUnits=gal", "cmbTotalDec=2",
                     "cmbRateTime=min", "cmbRateDecimal=2", "cmbKFMethod=Linear", "cmbKFactorDec=3", "txtAvgKFactor=100.250",
                     "txtCutoffFreq=5", "cmbTablePoints=20", "txtSetTotFlow=54321.500", "txtTemperature=65.500",
-                    "txtPressure=250.000", "txtRefDensity=0.625", "txtZCompressibility=0.980", "cmbPulseFrequency=4",
+                    "txtPressure=250.000", "txtRefTemp=60.000", "txtRefPres=14.730", "txtRefDensity=0.600", "txtZCompressibility=0.980", "cmbPulseFrequency=4",
                     "cmbPulseScale=1", "cmbAnalogOut=rate", "txtAnalogLow=0.000", "txtAnalogHigh=500.000",
                     "cmbAlarmOut=rate_high", "txtAlmTotSet=100000.000", "txtAlarmLow=10.000", "txtAlarmHigh=450.000",
                     "tbGrandTotalPM=1234567.500", "tbFlowRatePM=123.500", "tbCurrDayTotalPM=2345.750",
@@ -112,6 +112,7 @@ namespace HitXMaster.Tests
                 session.Get<ToolStripMenuItem>("zTableToolStripMenuItem").PerformClick();
                 Assert.Equal("1234567.500", Text(session, "tbGrandTotalPM"));
                 Assert.Single(session.Messages);
+                Assert.DoesNotContain(device.Lines, line => line.StartsWith("WRITE"));
             }
         }
 
@@ -126,7 +127,8 @@ namespace HitXMaster.Tests
                 grid.Rows[12].Cells[1].Value = "555.000";
                 grid.Rows[19].Cells[2].Value = "98.500";
                 session.Get<TextBox>("txtAnalogHigh").Text = "600.000";
-                var fields = session.Form.tbList.Keys.ToArray();
+                session.Get<TextBox>("txtSetTotFlow").Text = "43210.750";
+                var fields = session.Form.tbList.Keys.Where(name => name != "tbFlowTotalPM").ToArray();
                 var shown = fields.Select(name => Text(session, name)).ToArray();
                 var table = Table(session);
 
@@ -136,10 +138,12 @@ namespace HitXMaster.Tests
                 Assert.Equal(new[] { "WRITE 4005 = 1", "WRITE 4001 = 100", "WRITE 4003 = 2", "WRITE 4009 = 600", "WRITE 2059 = 555", "WRITE 2089 = 98.5" },
                     new[] { "4005", "4001", "4003", "4009", "2059", "2089" }.Select(reg => writes.Last(line => line.StartsWith("WRITE " + reg + " "))));
                 Assert.Equal(2 * 20, writes.Count(line => string.CompareOrdinal(line, "WRITE 2011") >= 0 && string.CompareOrdinal(line, "WRITE 2090") < 0));
-                Assert.DoesNotContain("WRITE 7011 = 0", writes);
+                // The Process Monitor's older total is not sent after Home's.
+                Assert.Equal(new[] { "WRITE 7011 = 43210.75" }, writes.Where(line => line.StartsWith("WRITE 7011 ")));
 
                 session.Get<Button>("cmdDeviceConfig").PerformClick();
                 Assert.Equal(shown, fields.Select(name => Text(session, name)));
+                Assert.Equal("43210.750", Text(session, "tbFlowTotalPM"));
                 Assert.Equal(table, Table(session));
             }
         }
@@ -167,6 +171,7 @@ namespace HitXMaster.Tests
 
                 session.Get<ComboBox>("cmbPulseFrequency").SelectedIndex = 2;
                 Assert.True(device.WaitForLine("WRITE 4001 = 50"));
+                Assert.Single(device.Lines, line => line.StartsWith("WRITE 4001 "));
                 session.Get<ComboBox>("cmbTablePoints").SelectedIndex = 10;
                 Assert.True(device.WaitForLine("WRITE 2008 = 12"));
                 int served = device.Lines.Count;
@@ -181,6 +186,31 @@ namespace HitXMaster.Tests
         }
 
         [Fact]
+        public void AnInvalidValueIsSkippedOrStopsTheWriteAndEditsStillWrite()
+        {
+            using (var device = new FlowComputer(Link))
+            using (var session = new FormSession(device.Link))
+            {
+                ReadConfiguration(session);
+                session.Get<TextBox>("txtAlarmRate").Text = "12,5";
+                session.Answers.Enqueue(DialogResult.Yes);
+                int before = device.Lines.Count;
+                session.Get<Button>("cmdTransfer").PerformClick();
+                Assert.Equal("All configuration data has been written to the device.", session.Messages.Last());
+                Assert.DoesNotContain(device.Lines.Skip(before), line => line.StartsWith("WRITE 4014 "));
+                Assert.Contains("WRITE 4012 = 100000", device.Lines.Skip(before));
+
+                session.Get<TextBox>("txtIDNumber").Text = "x";
+                session.Answers.Enqueue(DialogResult.No);
+                before = device.Lines.Count;
+                session.Get<Button>("cmdTransfer").PerformClick();
+                Assert.StartsWith("txtIDNumber value x has invalid value.", session.Messages.Last());
+                session.Get<ComboBox>("cmbLockUnit").SelectedIndex = 1;
+                Assert.Equal(new[] { "WRITE 1008 = 1" }, device.Lines.Skip(before).Where(line => line.StartsWith("WRITE")));
+            }
+        }
+
+        [Fact]
         public void SaveThenLoadFillsTheSameValuesAndAForeignFileIsRefused()
         {
             using (var device = new FlowComputer(Link))
@@ -190,7 +220,7 @@ namespace HitXMaster.Tests
                 string file = Path.Combine(Path.GetTempPath(), "hitx-config.txt");
                 File.Delete(file);
                 session.Get<TextBox>("txtComment").Text = "line one" + Environment.NewLine + "line two";
-                var fields = session.Form.template.Where(name => name != "txtContrHour" && name != "txtCutoffFreq" && name != "txtAlmTotSet").ToArray();
+                var fields = session.Form.template.Where(name => name != "txtAlmTotSet").ToArray();
                 var shown = fields.Select(name => Text(session, name)).ToArray();
                 var table = Table(session);
                 session.FileAnswers.Enqueue(file);
@@ -202,23 +232,31 @@ namespace HitXMaster.Tests
                 Assert.EndsWith("1600.000", lines[46]);
                 Assert.EndsWith("99.125", lines[66]);
 
-                foreach (var name in new[] { "txtPassword", "txtTurbineSN", "txtComment" })
+                foreach (var name in new[] { "txtPassword", "txtTurbineSN", "txtComment", "txtContrHour", "txtCutoffFreq" })
                 {
                     session.Get<TextBox>(name).Text = "7";
                 }
                 session.Get<ComboBox>("cmbFLowUnits").SelectedIndex = 3;
+                session.Get<RadioButton>("rbAnalogOut3").Checked = true;
                 session.Get<DataGridView>("dataGridView1").Rows[4].Cells[2].Value = "1.000";
+                int before = device.Lines.Count;
                 session.FileAnswers.Enqueue(file);
                 session.Get<Button>("cmdLoadFromFile").PerformClick();
                 Assert.Equal("DevConfig Configuration was loaded from file successfully", session.Messages.Last());
                 Assert.Equal(shown, fields.Select(name => Text(session, name)));
                 Assert.Equal(table, Table(session));
+                Assert.True(session.Get<RadioButton>("rbAnalogOut1").Checked);
+                // Opening a file fills the form only; Download writes it.
+                Assert.DoesNotContain(device.Lines.Skip(before), line => line.StartsWith("WRITE"));
 
                 string foreign = Path.Combine(Path.GetTempPath(), "hitx-foreign.txt");
-                File.WriteAllLines(foreign, new[] { "Some other program's file" });
-                session.FileAnswers.Enqueue(foreign);
-                session.Get<Button>("cmdLoadFromFile").PerformClick();
-                Assert.Equal("The requested file is not compatible with this version of Device Configuration.", session.Messages.Last());
+                foreach (string firstLine in new[] { "Some other program's file", "Software Ver.   =      2.500" })
+                {
+                    File.WriteAllLines(foreign, new[] { firstLine });
+                    session.FileAnswers.Enqueue(foreign);
+                    session.Get<Button>("cmdLoadFromFile").PerformClick();
+                    Assert.Equal("The requested file is not compatible with this version of Device Configuration.", session.Messages.Last());
+                }
             }
         }
 
@@ -237,8 +275,8 @@ namespace HitXMaster.Tests
                 string[] lines = File.ReadAllLines(file);
                 var slots = new[]
                 {
-                    "0 Software Ver.   =      2.500", "1 ID Number       =   12345678", "5 ", "6 Turbine SN      =    1234567",
-                    "7 FLow Units      =        gal", "11 ", "13 Table Points    =         20", "14 Avg. K-Factor   =    100.250",
+                    "0 Software Ver.   =      2.500", "1 ID Number       =   12345678", "5 Contract Hour   =          8", "6 Turbine SN      =    1234567",
+                    "7 FLow Units      =        gal", "11 Cutoff Freq.    =          5", "13 Table Points    =         20", "14 Avg. K-Factor   =    100.250",
                     "17 Analog Out      =       rate", "20 Alarm Out       =  rate_high", "24 Pulse Scale     =          1",
                     "25 K-Factor Units  =        gal", "27 Freq 1", "46 Freq 20", "47 K-Fact1", "66 K-Fact20", "67 K-Fact21",
                 };
@@ -306,6 +344,8 @@ namespace HitXMaster.Tests
                 Assert.Contains("               Device Configuration Settings for 12345678", lines);
                 Assert.Contains(lines, line => line.StartsWith("Turbine SN      =") && line.EndsWith("1234567"));
                 Assert.Contains(lines, line => line.StartsWith("Avg. K-Factor   =") && line.EndsWith("100.250"));
+                Assert.Contains("Contract Hour   =          8", lines);
+                Assert.Contains("Cutoff Freq.    =          5", lines);
                 Assert.Contains("Frequency (Hz)        K-Factors (pulses/gal)", lines);
                 Assert.Contains("  1600.000" + new string(' ', 18) + "    99.125", lines);
             }

@@ -79,11 +79,17 @@ namespace HitXMaster.Tests
                 session.Get<Button>("btnUpdateReadings").PerformClick();
                 Assert.Equal("123.500", session.Get<TextBox>("tbFlowRatePM").Text);
                 Assert.Equal("54321.500", session.Get<TextBox>("txtReadTotal").Text);
+                Assert.Equal("54321.500", session.Get<TextBox>("tbFlowTotalPM").Text);
 
                 var rate = session.Get<TextBox>("txtResfreshRatePM");
-                rate.Text = "x";
-                session.Get<Button>("btnStartAutoUpdate").PerformClick();
-                Assert.StartsWith("Refresh Rate is not numeric", session.Messages.Single());
+                foreach (string text in new[] { "x", "2.5" })
+                {
+                    rate.Text = text;
+                    session.Get<Button>("btnStartAutoUpdate").PerformClick();
+                    Assert.StartsWith("Refresh Rate is not numeric", session.Messages.Last());
+                }
+                Assert.Equal(2, session.Messages.Count);
+                Assert.True(session.Get<Button>("btnStartAutoUpdate").Enabled);
 
                 rate.Text = "1";
                 session.Get<Button>("btnStartAutoUpdate").PerformClick();
@@ -111,7 +117,7 @@ namespace HitXMaster.Tests
                 session.Get<Button>("btnSetTime").PerformClick();
                 Assert.True(device.WaitForLine("WRITE 1205 = "));
                 Assert.True(session.Pump(() => date.Text == DateTime.Now.ToString("D", new System.Globalization.CultureInfo("en-US")), 3000));
-                Assert.Equal(DateTime.Now.ToString("HH: mm"), session.Get<Label>("lblTime").Text);
+                Assert.Equal(DateTime.Now.ToString("HH:mm"), session.Get<Label>("lblTime").Text);
             }
         }
 
@@ -212,6 +218,35 @@ namespace HitXMaster.Tests
                 Assert.Equal(new[] { "WRITE 4011 = " + value, "WRITE 4011 = 5", "WRITE 4011 = " + value },
                     Writes(device, 0, 4).Skip(1));
                 Assert.Equal(value, session.Get<TextBox>("txt4011PrevValue").Text);
+                Assert.Equal(int.Parse(value), session.Get<ComboBox>("cmbAlarmOut").SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void LeavingOutputsRestoresTheModesFoundOnEntryAndDisconnectedEntryIsRefused()
+        {
+            using (var device = new FlowComputer("/dev/ttyUSB94"))
+            using (var session = new FormSession(device.Link))
+            {
+                session.Call("WriteOneRegister", (ushort)4011, "4");
+                var tabs = session.Get<TabControl>("tabControl3");
+                int before = device.Lines.Count;
+                tabs.SelectedIndex = 2;
+                session.Get<RadioButton>("rbAlarmOut5").Checked = true;
+                session.Get<RadioButton>("rbTestPulse").Checked = true;
+                tabs.SelectedIndex = 0;
+                Assert.Equal(new[] { "WRITE 4011 = 5", "WRITE 4000 = 2", "WRITE 4011 = 4", "WRITE 4000 = 1" }, Writes(device, before, 4));
+
+                // Pulse mode 0: the read sets pulse scale 4003, a U16, to a two-byte 0.
+                session.Call("WriteOneRegister", (ushort)4000, "0");
+                session.Get<Button>("cmdDeviceConfig").PerformClick();
+                Assert.True(device.WaitForLine("WRITE 4003 = 0"));
+
+                session.Get<TabControl>("tabControl2").SelectedTab = session.Get<TabPage>("tabComPort");
+                session.Get<Button>("buttonDisconnect").PerformClick();
+                session.Messages.Clear();
+                tabs.SelectedIndex = 2;
+                Assert.Equal("Device is disconnected or not present.", session.Messages.Last());
             }
         }
 

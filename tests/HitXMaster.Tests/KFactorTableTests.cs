@@ -64,28 +64,125 @@ namespace HitXMaster.Tests
             }
         }
 
-        [Theory]
-        [InlineData("gal", "Liters", "1000", "264.173")]
-        [InlineData("gal", "bbl", "1000", "42000.000")]
-        [InlineData("gal", "m3", "1000", "264172.875")]
-        [InlineData("gal", "acf", "1000", "7480.551")]
-        [InlineData("Liters", "gal", "1000", "3785.400")]
-        public void UnitChangeRescalesTheKFactors(string from, string to, string kFactor, string converted)
+        [Fact]
+        public void UnitChangesShowTheDevicesKFactorsAndAverageInTheChosenUnit()
+        {
+            using (var device = new FlowComputer("/dev/ttyUSB94"))
+            using (var session = new FormSession(device.Link))
+            {
+                session.Call("WriteOneRegister", (ushort)2035, "1234.5");
+                session.Get<Button>("cmdDeviceConfig").PerformClick();
+                session.Get<TabControl>("tabControl3").SelectedTab = session.Get<TabPage>("tabFlow");
+                var grid = session.Get<DataGridView>("dataGridView1");
+                var shown = new[] { "Liters", "m3", "gal" }.Select(unit =>
+                {
+                    session.Get<ComboBox>("cmbKFactorUnits").Text = unit;
+                    return grid.Columns[2].HeaderText + " " + grid.Rows[0].Cells[2].Value + " " + session.Get<TextBox>("txtAvgKFactor").Text;
+                });
+                Assert.Equal(new[]
+                {
+                    "K-Factor (Pulses/Liters) 326.120 26.483",
+                    "K-Factor (Pulses/m3) 326120.399 26483.248",
+                    "K-Factor (Pulses/gal) 1234.500 100.250",
+                }, shown);
+            }
+        }
+
+        [Fact]
+        public void SheetsInOtherUnitsFillBothGridsAndWriteTableSendsPulsesPerGallon()
         {
             using (var device = new FlowComputer("/dev/ttyUSB94"))
             using (var session = new FormSession(device.Link))
             {
                 session.Get<TabControl>("tabControl3").SelectedTab = session.Get<TabPage>("tabFlow");
                 var grid = session.Get<DataGridView>("dataGridView1");
+                string data = Path.Combine(FlowComputer.RepoRoot, "tests", "HitXMaster.Tests", "Data");
+                session.FileAnswers.Enqueue(Path.Combine(data, "KFactorLiters.xlsx"));
+                session.Get<Button>("cmdLoadExcel").PerformClick();
+                Assert.Equal("10.000 301.250", Cells(grid, 0));
+                Assert.Equal("Liters K-Factor (Pulses/Liters)", session.Get<ComboBox>("cmbKFactorUnits").Text + " " + grid.Columns[2].HeaderText);
+                double gallons = System.Convert.ToDouble(session.Get<DataGridView>("dataGridView2").Rows[0].Cells[2].Value);
+                Assert.Equal("1140.355", gallons.ToString("0.000"));
+                Assert.Equal("302.500 1145.087", session.Get<TextBox>("txtAvgKFactor").Text + " " + session.Get<TextBox>("txtAvgKFactorGal").Text);
+
+                session.Get<Button>("cmdSetFreq").PerformClick();
+                Assert.True(device.WaitForLine("WRITE 2006 = 1145.087"));
+                Assert.Contains("WRITE 2035 = 1140.355", device.Lines);
+                Assert.Equal("10.000 301.250", Cells(grid, 0));
+
+                session.FileAnswers.Enqueue(Path.Combine(data, "KFactorM3.xlsx"));
+                session.Get<Button>("cmdLoadExcel").PerformClick();
+                Assert.Equal("1320000.000", session.Get<TextBox>("txtAvgKFactor").Text);
+            }
+        }
+
+        [Fact]
+        public void OtherUnitsReachTheDeviceAndTheFileAsTheyShouldBeRead()
+        {
+            using (var device = new FlowComputer("/dev/ttyUSB94"))
+            using (var session = new FormSession(device.Link))
+            {
+                var tabs = session.Get<TabControl>("tabControl3");
+                session.Get<Button>("cmdDeviceConfig").PerformClick();
+                tabs.SelectedTab = session.Get<TabPage>("tabFlow");
+                session.Get<ComboBox>("cmbKFactorUnits").Text = "bbl";
+                Assert.Equal("5.000 4263.000", Cells(session.Get<DataGridView>("dataGridView1"), 0));
+                int before = device.Lines.Count;
+                session.Get<Button>("btnTransferTable").PerformClick();
+                tabs.SelectedTab = session.Get<TabPage>("tabHome");
+                session.Get<Button>("cmdTransfer").PerformClick();
+                var writes = device.Lines.Skip(before).ToArray();
+                Assert.Equal(new[] { "WRITE 2035 = 101.5", "WRITE 2035 = 101.5" }, writes.Where(l => l.StartsWith("WRITE 2035 ")));
+                Assert.Equal(new[] { "WRITE 2006 = 100.25" }, writes.Where(l => l.StartsWith("WRITE 2006 ")));
+
+                // Saved and opened in bbl, the average keeps both its boxes, and Write Table sends pulses/gal.
+                string file = Path.Combine(Path.GetTempPath(), "hitx-bbl.txt");
+                File.Delete(file);
+                session.FileAnswers.Enqueue(file);
+                session.Get<Button>("cmdSave").PerformClick();
+                session.FileAnswers.Enqueue(file);
+                session.Get<Button>("cmdLoadFromFile").PerformClick();
+                Assert.Equal("4210.500 100.250", session.Get<TextBox>("txtAvgKFactor").Text + " " + session.Get<TextBox>("txtAvgKFactorGal").Text);
+                before = device.Lines.Count;
+                tabs.SelectedTab = session.Get<TabPage>("tabFlow");
+                session.Get<Button>("cmdSetFreq").PerformClick();
+                Assert.Equal(new[] { "WRITE 2006 = 100.25" }, device.Lines.Skip(before).Where(l => l.StartsWith("WRITE 2006 ")));
+            }
+        }
+
+        [Fact]
+        public void ATableShorterThanTablePointsGivesTheMessageAndWritesNoPoint()
+        {
+            using (var device = new FlowComputer("/dev/ttyUSB94"))
+            using (var session = new FormSession(device.Link))
+            {
+                var tabs = session.Get<TabControl>("tabControl3");
+                session.Get<Button>("cmdDeviceConfig").PerformClick();
+                tabs.SelectedTab = session.Get<TabPage>("tabFlow");
+                var points = session.Get<ComboBox>("cmbTablePoints");
+                points.Text = "12";
                 session.Get<Button>("cmdReadFreq").PerformClick();
-                session.Get<ComboBox>("cmbKFactorUnits").Text = from;
-                grid.Rows[0].Cells[2].Value = kFactor;
-                grid.Columns[2].HeaderText = "K-Factor (Pulses/" + from + ")";
-
-                session.Get<ComboBox>("cmbKFactorUnits").Text = to;
-
-                Assert.Equal("5.000 " + converted, Cells(grid, 0));
-                Assert.Equal("K-Factor (Pulses/" + to + ")", grid.Columns[2].HeaderText);
+                points.Text = "13";
+                int before = device.Lines.Count;
+                string file = Path.Combine(Path.GetTempPath(), "hitx-short.txt");
+                File.Delete(file);
+                session.FileAnswers.Enqueue(file);
+                var actions = new System.Action[]
+                {
+                    () => session.Get<ComboBox>("cmbKFactorUnits").Text = "Liters",
+                    () => session.Get<Button>("cmdSetFreq").PerformClick(),
+                    () => session.Get<Button>("btnTransferTable").PerformClick(),
+                    () => { tabs.SelectedTab = session.Get<TabPage>("tabHome"); session.Get<Button>("cmdTransfer").PerformClick(); },
+                    () => session.Get<Button>("cmdSave").PerformClick(),
+                    () => session.Get<Button>("cmdPrintConfig").PerformClick(),
+                };
+                foreach (var action in actions)
+                {
+                    session.Messages.Clear();
+                    action();
+                    Assert.Equal("K-Factor table has less rows than Table Points requires.", session.Messages.FirstOrDefault());
+                }
+                Assert.DoesNotContain(device.Lines.Skip(before), l => string.CompareOrdinal(l, "WRITE 2011") >= 0 && string.CompareOrdinal(l, "WRITE 2090") < 0);
             }
         }
     }
