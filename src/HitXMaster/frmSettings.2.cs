@@ -810,7 +810,7 @@ namespace HitXMaster
             }
             catch (Exception exca)
             {
-                
+                this.ZTableDownloadFailure = "Y";
                 AppendLog(exca.Message);
 
 

@@ -113,9 +113,7 @@ namespace HitXMaster
                             // A null or empty cell is saved as zero rather than left blank.
                             if (dataGridView1.Rows[co].Cells[1].Value != null)
                             {
-                                // This cast requires the cell value to be a string. Any other
-                                // value type throws InvalidCastException.
-                                if ((string)dataGridView1.Rows[co].Cells[1].Value != "")
+                                if (dataGridView1.Rows[co].Cells[1].Value.ToString() != "")
                                 {
                                     cellValue = dataGridView1.Rows[co].Cells[1].Value.ToString();
                                 }

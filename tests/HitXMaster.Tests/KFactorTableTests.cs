@@ -151,6 +151,34 @@ namespace HitXMaster.Tests
         }
 
         [Fact]
+        public void ASheetLoadedFromExcelIsSavedAndOpenedAgain()
+        {
+            using (var device = new FlowComputer("/dev/ttyUSB94"))
+            using (var session = new FormSession(device.Link))
+            {
+                var tabs = session.Get<TabControl>("tabControl3");
+                session.Get<Button>("cmdDeviceConfig").PerformClick();
+                tabs.SelectedTab = session.Get<TabPage>("tabFlow");
+                session.Get<ComboBox>("cmbTablePoints").Text = "2";
+                session.FileAnswers.Enqueue(Path.Combine(FlowComputer.RepoRoot, "tests", "HitXMaster.Tests", "Data", "KFactor.xlsx"));
+                session.Get<Button>("btnLoadfromExcel").PerformClick();
+                string file = Path.Combine(Path.GetTempPath(), "hitx-excel.txt");
+                File.Delete(file);
+                tabs.SelectedTab = session.Get<TabPage>("tabHome");
+                session.FileAnswers.Enqueue(file);
+                session.Get<Button>("cmdSave").PerformClick();
+                var lines = File.ReadAllLines(file);
+                Assert.EndsWith("20.000", lines.Single(l => l.StartsWith("Freq 2 ")));
+                Assert.EndsWith("1001.500", lines.Single(l => l.StartsWith("K-Fact2 ")));
+
+                session.FileAnswers.Enqueue(file);
+                session.Get<Button>("cmdLoadFromFile").PerformClick();
+                tabs.SelectedTab = session.Get<TabPage>("tabFlow");
+                Assert.Equal("20.000 1001.500", Cells(session.Get<DataGridView>("dataGridView1"), 1));
+            }
+        }
+
+        [Fact]
         public void ATableShorterThanTablePointsGivesTheMessageAndWritesNoPoint()
         {
             using (var device = new FlowComputer("/dev/ttyUSB94"))

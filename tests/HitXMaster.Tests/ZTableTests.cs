@@ -86,18 +86,23 @@ namespace HitXMaster.Tests
             Process.Start(new ProcessStartInfo("kill", "-" + signal + " " + process.Id) { UseShellExecute = false }).WaitForExit();
         }
 
+        private static void LoadTableWithSteps(FormSession session)
+        {
+            string input = Path.Combine(Path.GetTempPath(), "hitx-ztable-in.txt");
+            File.WriteAllLines(input, TableFile);
+            session.FileAnswers.Enqueue(input);
+            session.Get<Button>("btnLoadZTable").PerformClick();
+            session.Get<TextBox>("txtTempStep").Text = "10";
+            session.Get<TextBox>("txtPresStep").Text = "50";
+        }
+
         [Fact]
         public void FailedWriteStopsTheDownload()
         {
             using (var device = new FlowComputer(Port))
             using (var session = OpenZTable(device))
             {
-                string input = Path.Combine(Path.GetTempPath(), "hitx-ztable-in.txt");
-                File.WriteAllLines(input, TableFile);
-                session.FileAnswers.Enqueue(input);
-                session.Get<Button>("btnLoadZTable").PerformClick();
-                session.Get<TextBox>("txtTempStep").Text = "10";
-                session.Get<TextBox>("txtPresStep").Text = "50";
+                LoadTableWithSteps(session);
                 // The stand-in, stopped, answers nothing: the first write (9000) fails.
                 Signal(device, "STOP");
                 session.Get<Button>("btnDownloadZTable").PerformClick();
@@ -105,6 +110,23 @@ namespace HitXMaster.Tests
                 Assert.Equal(new[] { "Z Table Download failed!" }, session.Messages);
                 Assert.True(device.WaitForLine("WRITE 9000 = 3"));
                 Assert.DoesNotContain(device.Lines, l => l.StartsWith("WRITE 9001"));
+            }
+        }
+
+        [Fact]
+        public void DownloadWhileDisconnectedFailsAtTheFirstWrite()
+        {
+            using (var device = new FlowComputer(Port))
+            using (var session = new FormSession(device.Link))
+            {
+                var tabs = session.Get<TabControl>("tabControl2");
+                tabs.SelectedTab = session.Get<TabPage>("tabComPort");
+                session.Get<Button>("buttonDisconnect").PerformClick();
+                tabs.SelectedTab = session.Get<TabPage>("tabZTable");
+                LoadTableWithSteps(session);
+                session.Messages.Clear();
+                session.Get<Button>("btnDownloadZTable").PerformClick();
+                Assert.Equal(new[] { "Z Table Download failed!" }, session.Messages);
             }
         }
     }
