@@ -75,8 +75,10 @@ namespace HitXMaster
                 // Registers 1200-1205 hold year, month, day, hour, minute and second. The year is
                 // an offset from 2000, so 24 means 2024.
                 tempUS = ReadU16(1200, 6);
-                // DateTime needs a month of 1-12 and a day that exists in that month. Any other
-                // values from the device throw ArgumentOutOfRangeException.
+                // DateTime needs a month of 1-12 and a day that exists in that month. A failed read
+                // gives zeros, and the labels keep their last time until the next tick.
+                if (tempUS[1] == 0)
+                    return;
                 DateTime dtDate = new DateTime(tempUS[0] + 2000, tempUS[1], tempUS[2], tempUS[3], tempUS[4], tempUS[5]);
                 lblDate.Text = (dtDate.ToString("D", CultureInfo.CreateSpecificCulture("en-US")));
                 // This uses the "HH:mm" format, so 14:05 is shown as "14:05".
@@ -138,12 +140,16 @@ namespace HitXMaster
                 // This reads the same clock registers as the status timer, 1200-1205, with the
                 // year offset from 2000.
                 tempUS = ReadU16(1200, 6);
-                DateTime dtDate = new DateTime(tempUS[0] + 2000, tempUS[1], tempUS[2], tempUS[3], tempUS[4], tempUS[5]);
-                lblDate.Text = (dtDate.ToString("D", CultureInfo.CreateSpecificCulture("en-US")));
-                lblTime.Text = dtDate.ToString(@"HH:mm");
+                // A failed read gives zeros (month 0): the date is left as shown and the read goes on.
+                if (tempUS[1] != 0)
+                {
+                    DateTime dtDate = new DateTime(tempUS[0] + 2000, tempUS[1], tempUS[2], tempUS[3], tempUS[4], tempUS[5]);
+                    lblDate.Text = (dtDate.ToString("D", CultureInfo.CreateSpecificCulture("en-US")));
+                    lblTime.Text = dtDate.ToString(@"HH:mm");
 
-                lblDate.ForeColor = System.Drawing.Color.Black;
-                lblTime.ForeColor = System.Drawing.Color.Black;
+                    lblDate.ForeColor = System.Drawing.Color.Black;
+                    lblTime.ForeColor = System.Drawing.Color.Black;
+                }
 
                 // ID Number
                 txtIDNumber.Text = ReadOneRegister(RegisterAddress: (ushort)1006, HoldingRegCount: (ushort)1);
@@ -325,7 +331,7 @@ namespace HitXMaster
                 int rows = dataGridView1.Rows.Count;
                 float tempFloat = 0.0f;
                 float tempFloat2 = 0.0f;
-                if (rows >= sourePoints)
+                if (rows - 1 > sourePoints)
                 {
                     for (readRegAdd = 0; readRegAdd <= sourePoints; readRegAdd++)
                     {

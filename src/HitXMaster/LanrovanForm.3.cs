@@ -139,87 +139,98 @@ namespace HitXMaster
                 RegisterAddr2 = (ushort)2011;
                 // num1 is Table Points minus one and the loop runs inclusive. With 10 points, rows
                 // 0 to 9 are sent, so the grid needs at least 10 rows besides its new row.
-                if (rowCount - 1 > num1)
+                try
                 {
-                    // Row i is cell 1, the X value, and cell 2, the Y value. Both are parsed with
-                    // the invariant culture, so they need '.' as the decimal separator.
-                    for (ushort i = 0; (int)i <= num1; ++i)
+                    if (rowCount - 1 > num1)
                     {
-                        text1 = dataGridView1.Rows[(int)i].Cells[1].Value.ToString();
-                        text2 = dataGridView1.Rows[(int)i].Cells[2].Value.ToString();
-                        num3 = float.Parse(text1, (IFormatProvider)CultureInfo.InvariantCulture);
-                        // The device takes pulses/gal whatever unit the grid shows.
-                        num4 = (float)(float.Parse(text2, (IFormatProvider)CultureInfo.InvariantCulture) * GetConversionFactor(DeviceType, cmbKFactorUnits.Text, true));
-                        string s;
-                        // The X value is always sent rounded to 3 decimals. The Y value is rounded
-                        // to the K-factor decimals chosen, for example 1.23456 with "2" is sent as
-                        // 1.23. Any other choice leaves the cell text unrounded.
-                        if ((s = this.cmbKFactorDec.Text) != null)
+                        // Row i is cell 1, the X value, and cell 2, the Y value. Both are parsed with
+                        // the invariant culture, so they need '.' as the decimal separator.
+                        for (ushort i = 0; (int)i <= num1; ++i)
                         {
-                            if (!(s == "0"))
+                            text1 = dataGridView1.Rows[(int)i].Cells[1].Value.ToString();
+                            text2 = dataGridView1.Rows[(int)i].Cells[2].Value.ToString();
+                            num3 = float.Parse(text1, (IFormatProvider)CultureInfo.InvariantCulture);
+                            // The device takes pulses/gal whatever unit the grid shows.
+                            num4 = (float)(float.Parse(text2, (IFormatProvider)CultureInfo.InvariantCulture) * GetConversionFactor(DeviceType, cmbKFactorUnits.Text, true));
+                            string s;
+                            // The X value is always sent rounded to 3 decimals. The Y value is rounded
+                            // to the K-factor decimals chosen, for example 1.23456 with "2" is sent as
+                            // 1.23. Any other choice leaves the cell text unrounded.
+                            if ((s = this.cmbKFactorDec.Text) != null)
                             {
-                                if (!(s == "1"))
+                                if (!(s == "0"))
                                 {
-                                    if (!(s == "2"))
+                                    if (!(s == "1"))
                                     {
-                                        if (s == "3")
+                                        if (!(s == "2"))
+                                        {
+                                            if (s == "3")
+                                            {
+                                                text1 = string.Format("{0:0.000}", (object)num3);
+                                                text2 = string.Format("{0:0.000}", (object)num4);
+                                            }
+                                        }
+                                        else
                                         {
                                             text1 = string.Format("{0:0.000}", (object)num3);
-                                            text2 = string.Format("{0:0.000}", (object)num4);
+                                            text2 = string.Format("{0:0.00}", (object)num4);
                                         }
                                     }
                                     else
                                     {
                                         text1 = string.Format("{0:0.000}", (object)num3);
-                                        text2 = string.Format("{0:0.00}", (object)num4);
+                                        text2 = string.Format("{0:0.0}", (object)num4);
                                     }
                                 }
                                 else
                                 {
                                     text1 = string.Format("{0:0.000}", (object)num3);
-                                    text2 = string.Format("{0:0.0}", (object)num4);
+                                    // "0." rounds to a whole number, so 12.6 becomes 13.
+                                    text2 = string.Format("{0:0.}", (object)num4);
                                 }
+                            }
+                            float num8 = float.Parse(text1, (IFormatProvider)CultureInfo.InvariantCulture);
+                            numArray = BitConverter.GetBytes(num8);
+                            Array.Reverse((Array)numArray);
+                            if (this.devicePresent == "Y" && this.isConnected)
+                            {
+                                // Each float occupies two 16-bit registers, hence the step of 2. X
+                                // values take 2011, 2013 and so on, so row 3 goes to 2017; rows 12 and
+                                // up follow the first 12 K-factors, row 12 at 2059 (as ReadKFactorTable).
+                                RegisterAddr = (ushort)((uint)RegisterAddr2 + (uint)i * 2U + (i < 12 ? 0U : 24U));
+                                this.LanrovanWrite(RegisterAddr, (short)1, numArray, text1);
+                            }
+                            float num9 = float.Parse(text2, (IFormatProvider)CultureInfo.InvariantCulture);
+                            numArray = BitConverter.GetBytes(num9);
+                            Array.Reverse((Array)numArray);
+                            if (this.devicePresent == "Y" && this.isConnected)
+                            {
+                                // Y values sit 24 registers after the X values, room for 12
+                                // two-register entries. Row 3 goes to 2041, row 12 to 2075.
+                                RegisterAddr = (ushort)((uint)RegisterAddr2 + 24U + (uint)i * 2U + (i < 12 ? 0U : 16U));
+                                this.LanrovanWrite(RegisterAddr, (short)1, numArray, text2);
                             }
                             else
                             {
-                                text1 = string.Format("{0:0.000}", (object)num3);
-                                // "0." rounds to a whole number, so 12.6 becomes 13.
-                                text2 = string.Format("{0:0.}", (object)num4);
+                                MessageBox.Show("Device is not connected.");
+                                return;
                             }
                         }
-                        float num8 = float.Parse(text1, (IFormatProvider)CultureInfo.InvariantCulture);
-                        numArray = BitConverter.GetBytes(num8);
-                        Array.Reverse((Array)numArray);
-                        if (this.devicePresent == "Y" && this.isConnected)
-                        {
-                            // Each float occupies two 16-bit registers, hence the step of 2. X
-                            // values take 2011, 2013 and so on, so row 3 goes to 2017; rows 12 and
-                            // up follow the first 12 K-factors, row 12 at 2059 (as ReadKFactorTable).
-                            RegisterAddr = (ushort)((uint)RegisterAddr2 + (uint)i * 2U + (i < 12 ? 0U : 24U));
-                            this.LanrovanWrite(RegisterAddr, (short)1, numArray, text1);
-                        }
-                        float num9 = float.Parse(text2, (IFormatProvider)CultureInfo.InvariantCulture);
-                        numArray = BitConverter.GetBytes(num9);
-                        Array.Reverse((Array)numArray);
-                        if (this.devicePresent == "Y" && this.isConnected)
-                        {
-                            // Y values sit 24 registers after the X values, room for 12
-                            // two-register entries. Row 3 goes to 2041, row 12 to 2075.
-                            RegisterAddr = (ushort)((uint)RegisterAddr2 + 24U + (uint)i * 2U + (i < 12 ? 0U : 16U));
-                            this.LanrovanWrite(RegisterAddr, (short)1, numArray, text2);
-                        }
-                        else
-                        {
-                            MessageBox.Show("Device is not connected.");
-                            return;
-                        }
                     }
+                    else
+                        MessageBox.Show("K-Factor table has less rows than Table Points requires.");
                 }
-                else
-                    MessageBox.Show("K-Factor table has less rows than Table Points requires.");
-                // Events are re-enabled when the loop finishes. The early return for a lost
-                // connection above skips this.
-                EnableEvents();
+                catch (FormatException ex)
+                {
+                    // A table cell that is not a number, such as one emptied by Clear, stops the write here.
+                    MessageBox.Show("K-Factor table has invalid value. " + ex.Message);
+                    return;
+                }
+                finally
+                {
+                    // Events are re-enabled on every way out, the return for a lost connection included.
+                    EnableEvents();
+                }
                 MessageBox.Show("All configuration data has been written to the device.");
             }
             else
@@ -294,10 +305,12 @@ namespace HitXMaster
                 this.txtResponse.Text = responseStr;
                 // A multi-register read is decoded as a fixed layout of 40 hex digits once spaces
                 // are removed. The layout is an 8-byte double, then a 4-byte float, then an 8-byte
-                // double. A shorter response makes Substring throw.
+                // double. A shorter response, or an error, is left as shown in txtResponse.
                 if (Convert.ToInt16(count) > (short)1)
                 {
                     responseStr = responseStr.Replace(" ", "");
+                    if (responseStr.Length < 40)
+                        return;
                     hexStr1 = responseStr.Substring(0, 16);
                     hexStr2 = responseStr.Substring(16, 8);
                     hexStr3 = responseStr.Substring(24, 16);
@@ -431,12 +444,17 @@ namespace HitXMaster
                 }
             }
 
-            // The value is only sent when the device is present and connected. The colour reset
-            // and confirmation below happen either way.
+            // The value is only sent when the device is present and connected. Otherwise the user
+            // is told so, and the colour reset and confirmation below are skipped.
             if (this.devicePresent == "Y" && this.isConnected)
             {
                 LanrovanWrite(variable, 1, vIn, txtValueTst.Text);
                 this.txtRequest.Text = this.hexRequest;
+            }
+            else
+            {
+                MessageBox.Show("Device is not present or disconnected.");
+                return;
             }
             this.txtValueTst.ForeColor = System.Drawing.Color.Black;
             if (!(System.Configuration.ConfigurationManager.AppSettings["ConfirmRead"] == "Y"))

@@ -220,11 +220,12 @@ namespace HitXMaster
                         dtTable.Columns.Add(new DataColumn("Run Time"));
                         dtTable.AcceptChanges();
 
-                        // The loop stops one line short, so the last line of the file is never
-                        // loaded. The first line is loaded as data, so a header line would show as
-                        // a record.
-                        for (int i = 0; i < csvlines.Length - 1; i++)
+                        // Every line but an empty one is loaded, the last line of the file included.
+                        // The first line is loaded as data, so a header line would show as a record.
+                        for (int i = 0; i < csvlines.Length; i++)
                         {
+                            if (csvlines[i] == "")
+                                continue;
                             var newRow = dtTable.NewRow();
                             // A plain comma split is used, with no quote handling. A field
                             // containing a comma shifts the later columns, and a line with too few
@@ -283,8 +284,10 @@ namespace HitXMaster
                         dtTable.Columns.Add(new DataColumn("New Value"));
                         dtTable.AcceptChanges();
 
-                        for (int i = 0; i < csvlines.Length - 1; i++)
+                        for (int i = 0; i < csvlines.Length; i++)
                         {
+                            if (csvlines[i] == "")
+                                continue;
                             var newRow = dtTable.NewRow();
                             values = csvlines[i].Split(',');
                             newRow[0] = (string)values[0];
@@ -341,85 +344,100 @@ namespace HitXMaster
 
                 // The grid must hold tablePts + 1 rows besides its new row before anything is
                 // written; otherwise nothing is sent and the user is told the table is too short.
-                if (rows - 1 > tablePts)
+                try
                 {
-
-                    for (ushort i = 0; i <= (tablePts); i++)
+                    if (rows - 1 > tablePts)
                     {
-                        intData = dataGridView1.Rows[i].Cells[1].Value.ToString();
-                        decData = dataGridView1.Rows[i].Cells[2].Value.ToString();
 
-                        // Both cells are parsed with the invariant culture, so the grid must use a
-                        // dot as the decimal separator whatever the Windows regional settings are.
-                        freqNum = float.Parse(intData, CultureInfo.InvariantCulture);
-                        // The device takes pulses/gal whatever unit the grid shows, as cmdSetFreq sends.
-                        decNum = (float)(float.Parse(decData, CultureInfo.InvariantCulture) * GetConversionFactor(DeviceType, cmbKFactorUnits.Text, true));
-
-                        // The frequency is always rounded to three decimals. The K-factor is
-                        // rounded to the number of decimals chosen in cmbKFactorDec. With "1", a
-                        // K-factor of 12.345 becomes "12.3", and that rounded text is what gets
-                        // parsed and written. Any other combo text leaves both strings as the raw
-                        // cell text.
-                        switch (cmbKFactorDec.Text)
+                        for (ushort i = 0; i <= (tablePts); i++)
                         {
-                            case "0":
-                                intData = string.Format("{0:0.000}", freqNum);
-                                decData = string.Format("{0:0.}", decNum);
-                                break;
-                            case "1":
-                                intData = string.Format("{0:0.000}", freqNum);
-                                decData = string.Format("{0:0.0}", decNum);
-                                break;
-                            case "2":
-                                intData = string.Format("{0:0.000}", freqNum);
-                                decData = string.Format("{0:0.00}", decNum);
-                                break;
-                            case "3":
-                                intData = string.Format("{0:0.000}", freqNum);
-                                decData = string.Format("{0:0.000}", decNum);
-                                break;
-                        }
+                            intData = dataGridView1.Rows[i].Cells[1].Value.ToString();
+                            decData = dataGridView1.Rows[i].Cells[2].Value.ToString();
+
+                            // Both cells are parsed with the invariant culture, so the grid must use a
+                            // dot as the decimal separator whatever the Windows regional settings are.
+                            freqNum = float.Parse(intData, CultureInfo.InvariantCulture);
+                            // The device takes pulses/gal whatever unit the grid shows, as cmdSetFreq sends.
+                            decNum = (float)(float.Parse(decData, CultureInfo.InvariantCulture) * GetConversionFactor(DeviceType, cmbKFactorUnits.Text, true));
+
+                            // The frequency is always rounded to three decimals. The K-factor is
+                            // rounded to the number of decimals chosen in cmbKFactorDec. With "1", a
+                            // K-factor of 12.345 becomes "12.3", and that rounded text is what gets
+                            // parsed and written. Any other combo text leaves both strings as the raw
+                            // cell text.
+                            switch (cmbKFactorDec.Text)
+                            {
+                                case "0":
+                                    intData = string.Format("{0:0.000}", freqNum);
+                                    decData = string.Format("{0:0.}", decNum);
+                                    break;
+                                case "1":
+                                    intData = string.Format("{0:0.000}", freqNum);
+                                    decData = string.Format("{0:0.0}", decNum);
+                                    break;
+                                case "2":
+                                    intData = string.Format("{0:0.000}", freqNum);
+                                    decData = string.Format("{0:0.00}", decNum);
+                                    break;
+                                case "3":
+                                    intData = string.Format("{0:0.000}", freqNum);
+                                    decData = string.Format("{0:0.000}", decNum);
+                                    break;
+                            }
                             
-                        inpNum = float.Parse(intData, CultureInfo.InvariantCulture);
-                        // BitConverter gives the float's bytes low byte first on x86. Reversing
-                        // them sends the high byte first, so the device gets one IEEE float over
-                        // two registers.
-                        data = BitConverter.GetBytes(inpNum);
-                        Array.Reverse(data);
-                        if (devicePresent == "Y" && isConnected)
-                        {
-                            // Each float takes two registers, so frequencies sit at 2011, 2013,
-                            // 2015 and so on. Row 3 goes to 2017; from row 12 they skip the first
-                            // K-factor block, so row 12 goes to 2059.
-                            regAddr = (ushort)(2011 + (i < 12 ? 0 : 24) + i * 2);
-                            LanrovanWrite(regAddr, numberOfRegisters, data, intData);
-                        }
+                            inpNum = float.Parse(intData, CultureInfo.InvariantCulture);
+                            // BitConverter gives the float's bytes low byte first on x86. Reversing
+                            // them sends the high byte first, so the device gets one IEEE float over
+                            // two registers.
+                            data = BitConverter.GetBytes(inpNum);
+                            Array.Reverse(data);
+                            if (devicePresent == "Y" && isConnected)
+                            {
+                                // Each float takes two registers, so frequencies sit at 2011, 2013,
+                                // 2015 and so on. Row 3 goes to 2017; from row 12 they skip the first
+                                // K-factor block, so row 12 goes to 2059.
+                                regAddr = (ushort)(2011 + (i < 12 ? 0 : 24) + i * 2);
+                                LanrovanWrite(regAddr, numberOfRegisters, data, intData);
+                            }
 
-                        inpNum = float.Parse(decData, CultureInfo.InvariantCulture);
-                        data = BitConverter.GetBytes(inpNum);
-                        Array.Reverse(data);
-                        if (devicePresent == "Y" && isConnected)
-                        {
-                            // K-factors start 24 registers after the frequencies, at 2035. Row 3
-                            // goes to 2041. This leaves room for twelve float pairs in the
-                            // frequency block. From row 12 they follow the second frequency
-                            // block, so row 12 goes to 2075.
-                            regAddr = (ushort)(2011 + 24 + (i < 12 ? 0 : 16) + i * 2);
-                                LanrovanWrite(regAddr, numberOfRegisters, data, decData);
-                        }
-                        else
-                        {
-                            MessageBox.Show("Device is not connected.");
-                            return;
+                            inpNum = float.Parse(decData, CultureInfo.InvariantCulture);
+                            data = BitConverter.GetBytes(inpNum);
+                            Array.Reverse(data);
+                            if (devicePresent == "Y" && isConnected)
+                            {
+                                // K-factors start 24 registers after the frequencies, at 2035. Row 3
+                                // goes to 2041. This leaves room for twelve float pairs in the
+                                // frequency block. From row 12 they follow the second frequency
+                                // block, so row 12 goes to 2075.
+                                regAddr = (ushort)(2011 + 24 + (i < 12 ? 0 : 16) + i * 2);
+                                    LanrovanWrite(regAddr, numberOfRegisters, data, decData);
+                            }
+                            else
+                            {
+                                MessageBox.Show("Device is not connected.");
+                                return;
+                            }
                         }
                     }
+                    else
+                    {
+                        MessageBox.Show("K-Factor table has less rows than Table Points requires.");
+                        // Nothing was written, so the transfer message below is not shown.
+                        return;
+                    }
                 }
-                else
+                catch (FormatException ex)
                 {
-                    MessageBox.Show("K-Factor table has less rows than Table Points requires.");
+                    // A table cell that is not a number, such as one emptied by Clear, stops the transfer.
+                    MessageBox.Show("K-Factor table has invalid value. " + ex.Message);
+                    return;
                 }
-                EnableEvents();
-                System.Windows.Forms.Cursor.Current = Cursors.Default;
+                finally
+                {
+                    // Events and cursor come back on every way out, the return for a lost connection included.
+                    EnableEvents();
+                    System.Windows.Forms.Cursor.Current = Cursors.Default;
+                }
                 MessageBox.Show("K-Factor Table has been transferred to the device.");
             }
             else

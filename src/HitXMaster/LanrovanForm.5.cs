@@ -92,13 +92,11 @@ namespace HitXMaster
                         ly = long.Parse(hexOldValue, NumberStyles.AllowHexSpecifier);
                         byte[] res = new byte[8];
                         res = BitConverter.GetBytes(ly);
-                        fOldValue = (float)BitConverter.ToDouble(res, 0);
-                        convertedValues[6] = String.Format("{0:0.000}", fOldValue);
+                        convertedValues[6] = String.Format("{0:0.000}", BitConverter.ToDouble(res, 0));
 
                         ly = long.Parse(hexNewValue, NumberStyles.AllowHexSpecifier);
                         res = BitConverter.GetBytes(ly);
-                        fNewValue = (float)BitConverter.ToDouble(res, 0);
-                        convertedValues[7] = String.Format("{0:0.000}", fNewValue);
+                        convertedValues[7] = String.Format("{0:0.000}", BitConverter.ToDouble(res, 0));
                         break;
                 }
             }
@@ -364,33 +362,34 @@ namespace HitXMaster
                 DataTable dtAll = (DataTable)dataGridView3.DataSource;
 
                 int iCol = 0;
-                StreamWriter sw = null;
-                sw = new StreamWriter(fileName, false);
-                // The file holds two header lines, then the column names, then one line per row,
-                // with fields separated by single spaces and no trailing space.
-                sw.Write("Saved from HIT-4G");
-                sw.WriteLine();
-                sw.Write("Composition: " + txtComposition.Text);
-                sw.WriteLine();
-                for (iCol = 0; iCol < dtAll.Columns.Count - 1; iCol++)
+                // The writer is closed however the writing ends.
+                using (StreamWriter sw = new StreamWriter(fileName, false))
                 {
-                    sw.Write(dtAll.Columns[iCol].ColumnName + " ");
-                }
-                // After the loop iCol is the last index, so the final field is written without a
-                // separator.
-                sw.Write(dtAll.Columns[iCol].ColumnName);
-                sw.WriteLine();
-                foreach (DataRow dr in dtAll.Rows)
-                {
-                    object[] arr = dr.ItemArray;
-                    for (iCol = 0; iCol < arr.Length - 1; iCol++)
-                    {
-                        sw.Write(arr[iCol] + " ");
-                    }
-                    sw.Write(arr[iCol].ToString());
+                    // The file holds two header lines, then the column names, then one line per row,
+                    // with fields separated by single spaces and no trailing space.
+                    sw.Write("Saved from HIT-4G");
                     sw.WriteLine();
+                    sw.Write("Composition: " + txtComposition.Text);
+                    sw.WriteLine();
+                    for (iCol = 0; iCol < dtAll.Columns.Count - 1; iCol++)
+                    {
+                        sw.Write(dtAll.Columns[iCol].ColumnName + " ");
+                    }
+                    // After the loop iCol is the last index, so the final field is written without a
+                    // separator.
+                    sw.Write(dtAll.Columns[iCol].ColumnName);
+                    sw.WriteLine();
+                    foreach (DataRow dr in dtAll.Rows)
+                    {
+                        object[] arr = dr.ItemArray;
+                        for (iCol = 0; iCol < arr.Length - 1; iCol++)
+                        {
+                            sw.Write(arr[iCol] + " ");
+                        }
+                        sw.Write(arr[iCol].ToString());
+                        sw.WriteLine();
+                    }
                 }
-                sw.Close();
             }
         }
 

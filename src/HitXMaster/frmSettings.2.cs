@@ -433,9 +433,9 @@ namespace HitXMaster
                     }
                 }
                 
-                // A brute-force scan runs only when the device is flagged present and the saved
-                // port and baud failed. Ports form the outer loop and baud rates the inner one,
-                // and the scan stops at the first pair that answers.
+                // A brute-force scan runs when the device is flagged present; it stops at once when
+                // the saved port and baud answered. Ports form the outer loop and baud rates the
+                // inner one, and the scan stops at the first pair that answers.
                 if (this.devicePresent == "Y")
                 {
                     // Handlers are unhooked while the scan sets SelectedIndex, so each trial
@@ -475,7 +475,17 @@ namespace HitXMaster
                             this._uart.RtsEnable = true;
                             this._uart.DtrEnable = true;
                             this._uart.Handshake = Handshake.None;
-                            this._uart.Open();
+                            try
+                            {
+                                this._uart.Open();
+                            }
+                            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                            {
+                                // A port that can't be opened, such as one held by another program,
+                                // is skipped and the scan goes on with the next port.
+                                AppendLog(ex.Message);
+                                break;
+                            }
                             this._portClient = this._uart.GetClient();
                             this._driver = new ModbusClient(new ModbusRtuCodec())
                             {

@@ -126,8 +126,8 @@ namespace HitXMaster
                             {
                                 cellValue = "0";
                             }
-                            // Parsed with the current culture, so the decimal separator follows
-                            // the user's regional settings.
+                            // Parsed with the current culture, whose numbers the form's constructor
+                            // sets to use '.' as the decimal separator.
                             MyDouble = Convert.ToDouble(cellValue);
                             // "#.000" drops a leading zero: 0 gives ".000", 0.5 gives ".500", and
                             // 12.5 gives "12.500".
@@ -211,9 +211,9 @@ namespace HitXMaster
             {
                 var MyDateD = ReadU16(1200, 6);
                 // The six registers are taken as year since 2000, month, day, hour, minute and
-                // second. DateTime throws ArgumentOutOfRangeException for any value out of range,
-                // such as a month of 0.
-                MyTime = new DateTime(MyDateD[0] + 2000, MyDateD[1], MyDateD[2], MyDateD[3], MyDateD[4], MyDateD[5]);
+                // second. A failed read gives zeros, a month of 0, and is left alone.
+                if (MyDateD[1] != 0)
+                    MyTime = new DateTime(MyDateD[0] + 2000, MyDateD[1], MyDateD[2], MyDateD[3], MyDateD[4], MyDateD[5]);
             }
         }
 

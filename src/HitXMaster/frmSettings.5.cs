@@ -25,14 +25,16 @@ namespace HitXMaster
             ushort uintData1, uintData2, uintData3, uintData4, uintData5, uintData6;
             Byte[] uintPdu;
             // Only the last two digits of the year are sent, e.g. 2024 becomes "24" and then 24;
-            // the read-back below adds 2000 again.
-            strData = System.DateTime.Now.Year.ToString().Substring(2);
+            // the read-back below adds 2000 again. The clock is read once, so all six parts
+            // belong to the same moment.
+            System.DateTime now = System.DateTime.Now;
+            strData = now.Year.ToString().Substring(2);
             uintData1 = System.Convert.ToUInt16(strData);
-            uintData2 = System.Convert.ToUInt16(System.DateTime.Now.Month);
-            uintData3 = System.Convert.ToUInt16(System.DateTime.Now.Day);
-            uintData4 = System.Convert.ToUInt16(System.DateTime.Now.Hour);
-            uintData5 = System.Convert.ToUInt16(System.DateTime.Now.Minute);
-            uintData6 = System.Convert.ToUInt16(System.DateTime.Now.Second);
+            uintData2 = System.Convert.ToUInt16(now.Month);
+            uintData3 = System.Convert.ToUInt16(now.Day);
+            uintData4 = System.Convert.ToUInt16(now.Hour);
+            uintData5 = System.Convert.ToUInt16(now.Minute);
+            uintData6 = System.Convert.ToUInt16(now.Second);
 
             uintPdu = new Byte[2];
             // BitConverter gives the low byte first on this platform, so reversing puts the high
@@ -63,9 +65,12 @@ namespace HitXMaster
             // Read the six clock registers back in the same order they were written.
             regData = this.ReadU16(1200, 6);
             // The DateTime constructor throws if any register holds an out-of-range value, such as
-            // month 0 or hour 24.
-            System.DateTime d = new DateTime(regData[0] + 2000, regData[1], regData[2], regData[3],
-                                             regData[4], regData[5]);
+            // month 0 or hour 24. A failed read gives zeros, month 0, and is left alone.
+            if (regData[1] != 0)
+            {
+                System.DateTime d = new DateTime(regData[0] + 2000, regData[1], regData[2], regData[3],
+                                                 regData[4], regData[5]);
+            }
         }
 
         /// <summary>

@@ -939,15 +939,16 @@ namespace HitXMaster
             else
                 dataGridView2.Columns[2].HeaderText = "K-Factor (Pulses/acf)";
 
-            // The defaults are treated as selected-unit values and written to the base-unit grid.
-            ConvertKFactorTable(cmbKFactorUnits.Text, false, true);
-
             // Same detach, write and reattach pattern as the import, so cb_Changed does not run on
             // the point-count change.
             cmbTablePoints.SelectedIndexChanged -= new EventHandler(cb_Changed);
             cmbTablePoints.Text = numOfPoints.ToString();
             WriteOneRegister(Convert.ToUInt16("2008"), cmbTablePoints.Text);
             cmbTablePoints.SelectedIndexChanged += new EventHandler(cb_Changed);
+
+            // The defaults are treated as selected-unit values and written to the base-unit grid,
+            // all 20 of them now that the point count is set.
+            ConvertKFactorTable(cmbKFactorUnits.Text, false, true);
 
             System.Windows.Forms.MessageBox.Show("KFactor Table was restored to Default state. Please transfer Table to Device.");
 

@@ -66,6 +66,11 @@ namespace HitXMaster
 
 		public frmSettings()
 		{
+			// Numbers are shown and read with '.' as the decimal point, as the invariant parses
+			// and the numeric checks of this form expect, whatever the PC's regional settings.
+			var culture = (System.Globalization.CultureInfo)Thread.CurrentThread.CurrentCulture.Clone();
+			culture.NumberFormat = System.Globalization.CultureInfo.InvariantCulture.NumberFormat;
+			Thread.CurrentThread.CurrentCulture = culture;
 			InitializeComponent();
 
 			// The array has 65600 slots, more than 65536, so any ushort register number can be
@@ -597,7 +602,7 @@ namespace HitXMaster
 			regLimit.Add(1008, "0=No, 1=Yes");
 			regLimit.Add(1009, "0-253");
 			// The index-to-baud mapping is shown to the user as written here.
-			regLimit.Add(1010, "0 = 9600, 1 = 57000, 2 = 115200");
+			regLimit.Add(1010, "0 = 9600, 1 = 57600, 2 = 115200");
 			regLimit.Add(1011, "1-80");
 			regLimit.Add(1013, "1-24");
 			regLimit.Add(1200, "0-99");
@@ -639,14 +644,14 @@ namespace HitXMaster
 			regLimit.Add(2053, "0.001-9999999");
 			regLimit.Add(2055, "0.001-9999999");
 			regLimit.Add(2057, "0.001-9999999");
-			regLimit.Add(2059, "0.001-9999999");
-			regLimit.Add(2061, "0.001-9999999");
-			regLimit.Add(2063, "0.001-9999999");
-			regLimit.Add(2065, "0.001-9999999");
-			regLimit.Add(2067, "0.001-9999999");
-			regLimit.Add(2069, "0.001-9999999");
-			regLimit.Add(2071, "0.001-9999999");
-			regLimit.Add(2073, "0.001-9999999");
+			regLimit.Add(2059, "0.001-5000.000");
+			regLimit.Add(2061, "0.001-5000.000");
+			regLimit.Add(2063, "0.001-5000.000");
+			regLimit.Add(2065, "0.001-5000.000");
+			regLimit.Add(2067, "0.001-5000.000");
+			regLimit.Add(2069, "0.001-5000.000");
+			regLimit.Add(2071, "0.001-5000.000");
+			regLimit.Add(2073, "0.001-5000.000");
 			regLimit.Add(2075, "0.001-9999999");
 			regLimit.Add(2077, "0.001-9999999");
 			regLimit.Add(2079, "0.001-9999999");

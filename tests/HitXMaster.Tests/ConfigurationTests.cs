@@ -207,6 +207,18 @@ namespace HitXMaster.Tests
                 Assert.StartsWith("txtIDNumber value x has invalid value.", session.Messages.Last());
                 session.Get<ComboBox>("cmbLockUnit").SelectedIndex = 1;
                 Assert.Equal(new[] { "WRITE 1008 = 1" }, device.Lines.Skip(before).Where(line => line.StartsWith("WRITE")));
+
+                // A table cell emptied by Clear stops the write with a message, and edits still write.
+                session.Get<TextBox>("txtIDNumber").Text = "12345678";
+                var tabs = session.Get<TabControl>("tabControl3");
+                tabs.SelectedTab = session.Get<TabPage>("tabFlow");
+                session.Get<Button>("cmdClear").PerformClick();
+                tabs.SelectedTab = session.Get<TabPage>("tabHome");
+                session.Get<Button>("cmdTransfer").PerformClick();
+                Assert.StartsWith("K-Factor table has invalid value.", session.Messages.Last());
+                before = device.Lines.Count;
+                session.Get<ComboBox>("cmbLockUnit").SelectedIndex = 0;
+                Assert.Equal(new[] { "WRITE 1008 = 0" }, DeviceJobsTests.Writes(device, before, 1));
             }
         }
 

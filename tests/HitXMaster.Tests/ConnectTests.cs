@@ -23,6 +23,32 @@ namespace HitXMaster.Tests
         }
 
         [Fact]
+        public void ScanSkipsAPortThatWillNotOpen()
+        {
+            using (var device = new FlowComputer("/dev/ttyUSB91"))
+            {
+                // Made after the device's link, this port is listed, and scanned, first.
+                const string broken = "/dev/ttyUSB86";
+                System.IO.File.Delete(broken);
+                System.Diagnostics.Process.Start("ln", "-s /nonexistent " + broken).WaitForExit();
+                try
+                {
+                    using (var session = new FormSession("/dev/ttyUSB85"))
+                    {
+                        Assert.Equal("Device Configuration - Connected", session.Form.Text);
+                        Assert.Equal(device.Link, session.Get<System.IO.Ports.SerialPort>("_uart").PortName);
+                        Assert.Contains(session.Get<ListBox>("listBoxCommLog").Items.Cast<string>(), line => line.Contains("No such file or directory"));
+                        Assert.Empty(session.Messages);
+                    }
+                }
+                finally
+                {
+                    System.IO.File.Delete(broken);
+                }
+            }
+        }
+
+        [Fact]
         public void StartWithNoDeviceShowsTheMessage()
         {
             using (var session = new FormSession("/dev/ttyUSB97"))

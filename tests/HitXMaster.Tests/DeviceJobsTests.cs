@@ -118,6 +118,19 @@ namespace HitXMaster.Tests
                 Assert.True(device.WaitForLine("WRITE 1205 = "));
                 Assert.True(session.Pump(() => date.Text == DateTime.Now.ToString("D", new System.Globalization.CultureInfo("en-US")), 3000));
                 Assert.Equal(DateTime.Now.ToString("HH:mm"), session.Get<Label>("lblTime").Text);
+
+                // A clock read that times out gives zeros: the status ticks keep the date shown.
+                string shown = date.Text;
+                ZTableTests.Signal(device, "STOP");
+                try
+                {
+                    session.Pump(() => false, 2500);
+                }
+                finally
+                {
+                    ZTableTests.Signal(device, "CONT");
+                }
+                Assert.Equal(shown, date.Text);
             }
         }
 
@@ -247,6 +260,14 @@ namespace HitXMaster.Tests
                 session.Messages.Clear();
                 tabs.SelectedIndex = 2;
                 Assert.Equal("Device is disconnected or not present.", session.Messages.Last());
+                // The Get buttons read nothing, and their boxes keep what they showed.
+                session.Get<TabControl>("tabControl2").SelectedTab = session.Get<TabPage>("tabConfiguration");
+                var shown = new[] { "txtReg4000", "txtReg4003", "txtReg4011" }.Select(t => session.Get<TextBox>(t).Text).ToArray();
+                foreach (string button in new[] { "btnGet4000", "btnGet4003", "btnGet4011" })
+                {
+                    session.Get<Button>(button).PerformClick();
+                }
+                Assert.Equal(shown, new[] { "txtReg4000", "txtReg4003", "txtReg4011" }.Select(t => session.Get<TextBox>(t).Text));
             }
         }
 

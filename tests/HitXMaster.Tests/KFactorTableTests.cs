@@ -209,8 +209,98 @@ namespace HitXMaster.Tests
                     session.Messages.Clear();
                     action();
                     Assert.Equal("K-Factor table has less rows than Table Points requires.", session.Messages.FirstOrDefault());
+                    Assert.DoesNotContain("K-Factor Table has been transferred to the device.", session.Messages);
                 }
                 Assert.DoesNotContain(device.Lines.Skip(before), l => string.CompareOrdinal(l, "WRITE 2011") >= 0 && string.CompareOrdinal(l, "WRITE 2090") < 0);
+            }
+        }
+
+        [Fact]
+        public void AStoppedTableWriteGivesItsMessageAndEditsStillWrite()
+        {
+            using (var device = new FlowComputer("/dev/ttyUSB94"))
+            using (var session = new FormSession(device.Link))
+            {
+                var tabs = session.Get<TabControl>("tabControl3");
+                session.Get<Button>("cmdDeviceConfig").PerformClick();
+                tabs.SelectedTab = session.Get<TabPage>("tabFlow");
+                var grid = session.Get<DataGridView>("dataGridView1");
+                grid.Rows[1].Cells[1].Value = "1.000";
+                var steps = new System.Tuple<string, string>[]
+                {
+                    System.Tuple.Create("cmdSetFreq", "Frequency must be set in ascending order."),
+                    System.Tuple.Create("cmdClear", (string)null),
+                    System.Tuple.Create("btnTransferTable", "K-Factor table has invalid value."),
+                    System.Tuple.Create("cmdSetFreq", "K-Factor table has invalid value."),
+                };
+                var locks = session.Get<ComboBox>("cmbLockUnit");
+                foreach (var step in steps)
+                {
+                    session.Messages.Clear();
+                    session.Get<Button>(step.Item1).PerformClick();
+                    if (step.Item2 == null)
+                    {
+                        continue;
+                    }
+                    Assert.StartsWith(step.Item2, session.Messages.Single());
+                    // Events are back: a Lock Unit pick on Home writes its register.
+                    tabs.SelectedTab = session.Get<TabPage>("tabHome");
+                    int before = device.Lines.Count;
+                    locks.SelectedIndex = 1 - locks.SelectedIndex;
+                    Assert.Equal(new[] { "WRITE 1008 = " + locks.SelectedIndex }, DeviceJobsTests.Writes(device, before, 1));
+                    tabs.SelectedTab = session.Get<TabPage>("tabFlow");
+                }
+            }
+        }
+
+        [Fact]
+        public void RestoreConvertsAllTwentyDefaultPointsFromTheShownUnit()
+        {
+            using (var device = new FlowComputer("/dev/ttyUSB94"))
+            using (var session = new FormSession(device.Link))
+            {
+                session.Get<Button>("cmdDeviceConfig").PerformClick();
+                session.Get<TabControl>("tabControl3").SelectedTab = session.Get<TabPage>("tabFlow");
+                session.Get<ComboBox>("cmbTablePoints").Text = "12";
+                session.Get<ComboBox>("cmbKFactorUnits").Text = "Liters";
+                session.Get<Button>("btnRestoreTable").PerformClick();
+                var gallons = session.Get<DataGridView>("dataGridView2");
+                // 1 pulse/L is 3.785 pulses/gal, at point 20 as at point 1.
+                Assert.Equal(new[] { "3.785", "3.785" }, new[] { 0, 19 }.Select(r => gallons.Rows[r].Cells[2].Value.ToString()));
+            }
+        }
+
+        [Fact]
+        public void ACommaDecimalCultureReadsShowsAndWritesTheDevicesNumbers()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                using (var device = new FlowComputer("/dev/ttyUSB94"))
+                using (var session = new FormSession(device.Link))
+                {
+                    var tabs = session.Get<TabControl>("tabControl3");
+                    session.Get<Button>("cmdDeviceConfig").PerformClick();
+                    Assert.Equal("54321.500", session.Get<TextBox>("txtSetTotFlow").Text);
+                    int before = device.Lines.Count;
+                    session.Get<Button>("cmdTransfer").PerformClick();
+                    var writes = device.Lines.Skip(before).ToArray();
+                    Assert.Contains("WRITE 7011 = 54321.5", writes);
+                    Assert.Contains("WRITE 2011 = 5", writes);
+                    Assert.Contains("WRITE 2035 = 101.5", writes);
+
+                    tabs.SelectedTab = session.Get<TabPage>("tabFlow");
+                    Assert.Equal("5.000 101.500", Cells(session.Get<DataGridView>("dataGridView1"), 0));
+                    before = device.Lines.Count;
+                    session.Get<Button>("cmdSetFreq").PerformClick();
+                    // The default table first: point 19 is 4999.999.
+                    Assert.Contains("WRITE 2071 = 4999.999", device.Lines.Skip(before));
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
     }

@@ -145,6 +145,12 @@ namespace HitXMaster.Tests
                 session.FileAnswers.Enqueue(output);
                 Click(session, "fileSaveToolStripMenuItem");
                 Assert.Equal(File.ReadAllLines(input), File.ReadAllLines(output));
+
+                // A file whose last line is a record, with no blank line after it, opens whole too.
+                File.WriteAllLines(input, lines);
+                session.FileAnswers.Enqueue(input);
+                Click(session, "fileOpenToolStripMenuItem");
+                Assert.Equal(lines.Select(l => l.Split(',')), Shown(session, grid));
             }
         }
 

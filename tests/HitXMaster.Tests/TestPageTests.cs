@@ -41,6 +41,13 @@ namespace HitXMaster.Tests
                 session.Get<Button>("btnReadTst").PerformClick();
                 Assert.Equal("55.500", value.Text);
 
+                // Two values (an FP64 and an FP32) are shorter than the three-value layout: shown raw.
+                session.Get<TextBox>("txtRegNoTst").Text = "7005";
+                session.Get<TextBox>("txtRegQtyTst").Text = "2";
+                session.Get<Button>("btnReadTst").PerformClick();
+                Assert.Equal("41 32 D6 87 80 00 00 00 42 F7 00 00", session.Get<TextBox>("txtResponse").Text.Trim().ToUpper());
+                session.Get<TextBox>("txtRegQtyTst").Text = "1";
+
                 session.Get<Button>("btnReadHourlyLog").PerformClick();
                 session.Get<Button>("btnReadDailyLog").PerformClick();
                 session.Get<Button>("btnReadEventLog").PerformClick();
@@ -64,7 +71,7 @@ namespace HitXMaster.Tests
         [InlineData("1007", "44960000", "00000000", "1200", "0")]                  // U16
         [InlineData("1005", "49742400", "3F800000", "1000000", "1")]               // U32
         [InlineData("2006", "42C80000", "3F800000", "100.000", "1.000")]           // FP32
-        [InlineData("4012", "40F86A0000000000", "4059000000000000", "100000.000", "100.000")] // FP64
+        [InlineData("4012", "41678C29DCCCCCCD", "4059000000000000", "12345678.900", "100.000")] // FP64
         [InlineData("4011", "40A00000", "00000000", "test", "off")]               // by name
         [InlineData("4011", "41000000", "3F800000", "8 Error", "1 Error")]        // no such name
         public void EventLogValuesConvertByTypeOrByLimitNames(string register, string oldHex, string newHex, string oldShown, string newShown)

@@ -80,7 +80,7 @@ namespace HitXMaster.Tests
             }
         }
 
-        private static void Signal(FlowComputer device, string signal)
+        internal static void Signal(FlowComputer device, string signal)
         {
             var process = (Process)typeof(FlowComputer).GetField("_process", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(device);
             Process.Start(new ProcessStartInfo("kill", "-" + signal + " " + process.Id) { UseShellExecute = false }).WaitForExit();
