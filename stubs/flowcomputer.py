@@ -1,9 +1,9 @@
 #!/usr/bin/env python3
 # Stand-in for the flow computer; not the project's code. It replaces the real device on a
 # serial port: a pseudo-terminal linked as a serial port name (default /dev/ttyUSB90) that
-# answers Modbus RTU as slave 1 with the device protocol of PLAN.md section 4 (the device
-# numbers values, not 16-bit words). It prints one line per request it serves and removes
-# its link on SIGTERM or SIGINT.
+# answers Modbus RTU as slave 1 with the device's protocol (the device numbers values, not
+# 16-bit words). It prints one line per request it serves and removes its link on SIGTERM or
+# SIGINT.
 import argparse
 import datetime
 import os
@@ -56,7 +56,7 @@ for i, f in enumerate(FREQS):
     REGS[(2011 + 2 * i) if i < 12 else (2035 + 2 * i)] = ["FP32", float(f)]
     REGS[(2035 + 2 * i) if i < 12 else (2051 + 2 * i)] = ["FP32", 101.5 - 0.125 * i]
 
-# Records as ReadLog (LanrovanForm.4.cs) decodes them: four FP32, big-endian: date YYMMDD,
+# Records as ReadLog (frmSettings.Logs.cs) decodes them: four FP32, big-endian: date YYMMDD,
 # time HHMMSS, run time (s) shown as "Run Time", volume shown as "Flow Volume".
 def record(t, run, vol):
     return struct.pack(">ffff", float(t.strftime("%y%m%d")), float(t.strftime("%H%M%S")), run, vol)

@@ -8,8 +8,8 @@ using Xunit;
 namespace HitXMaster.Tests
 {
     /// <summary>
-    /// Jobs 2-7 (JOBS.md): port change, connect and disconnect; read, write, edit, save, load and
-    /// print the configuration; then the rules they rest on.
+    /// Port change, connect and disconnect; read, write, edit, save, load and print the
+    /// configuration; then the rules they rest on.
     /// </summary>
     public class ConfigurationTests
     {
