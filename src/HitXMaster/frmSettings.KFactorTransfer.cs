@@ -437,7 +437,7 @@ namespace HitXMaster
 									else
 										reg = (ushort)(register + 24 + (indexOrder * 2));
 									LanrovanWrite(reg, 1, regValues, freq);
-									logLine = ((ushort)d).ToString() + " " + regOffset.ToString() + " " + indexOrder.ToString() + " " + reg.ToString() + " " + freq.ToString() + " " + kFactor.ToString();
+									logLine = d.ToString() + " " + regOffset.ToString() + " " + indexOrder.ToString() + " " + reg.ToString() + " " + freq.ToString() + " " + kFactor.ToString();
 								}
 
 								varReal = float.Parse(kFactor, System.Globalization.CultureInfo.InvariantCulture);
@@ -457,7 +457,7 @@ namespace HitXMaster
 									LanrovanWrite(reg, 1, regValues, kFactor);
 									// Each log line holds the frequency write and then the K-factor
 									// write for the same point.
-									logArray[d] = logLine + " " + ((ushort)d).ToString() + " " + regOffset.ToString() + " " + indexOrder.ToString() + " " + reg.ToString() + " " + freq.ToString() + " " + kFactor.ToString();
+									logArray[d] = logLine + " " + d.ToString() + " " + regOffset.ToString() + " " + indexOrder.ToString() + " " + reg.ToString() + " " + freq.ToString() + " " + kFactor.ToString();
 								}
 								else
 								{

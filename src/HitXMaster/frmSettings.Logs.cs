@@ -101,11 +101,9 @@ namespace HitXMaster
                 // match is case-sensitive, so ".XLS" is read as CSV.
                 if (newpath.IndexOf(".xls") > 0 | newpath.IndexOf(".xlsx") > 0)
                 {
-                    ExcelImport objExcel = new ExcelImport();
-                    DataSet dsExcel = new DataSet("dtExcel");
                     DataTable dtTemp = new DataTable("dtTemp");
 
-                    dsExcel = ExcelImport.ImportExcelXLS(newpath, true);
+                    DataSet dsExcel = ExcelImport.ImportExcelXLS(newpath, true);
                     dtTemp.AcceptChanges();
                     if (logType == "H" | logType == "D")
                     {
@@ -231,11 +229,11 @@ namespace HitXMaster
                             // containing a comma shifts the later columns, and a line with too few
                             // fields throws IndexOutOfRangeException.
                             values = csvlines[i].Split(',');
-                            newRow[0] = (string)values[0];
-                            newRow[1] = (string)values[1];
-                            newRow[2] = (string)values[2];
-                            newRow[3] = (string)values[3];
-                            newRow[4] = (string)values[4];
+                            newRow[0] = values[0];
+                            newRow[1] = values[1];
+                            newRow[2] = values[2];
+                            newRow[3] = values[3];
+                            newRow[4] = values[4];
                             dtTable.Rows.Add(newRow);
                         }
                         dtTable.AcceptChanges();
@@ -290,14 +288,14 @@ namespace HitXMaster
                                 continue;
                             var newRow = dtTable.NewRow();
                             values = csvlines[i].Split(',');
-                            newRow[0] = (string)values[0];
-                            newRow[1] = (string)values[1];
-                            newRow[2] = (string)values[2];
-                            newRow[3] = (string)values[3];
-                            newRow[4] = (string)values[4];
-                            newRow[5] = (string)values[5];
-                            newRow[6] = (string)values[6];
-                            newRow[7] = (string)values[7];
+                            newRow[0] = values[0];
+                            newRow[1] = values[1];
+                            newRow[2] = values[2];
+                            newRow[3] = values[3];
+                            newRow[4] = values[4];
+                            newRow[5] = values[5];
+                            newRow[6] = values[6];
+                            newRow[7] = values[7];
                             dtTable.Rows.Add(newRow);
                         }
                         dtTable.AcceptChanges();

@@ -132,7 +132,7 @@ namespace HitXMaster
             {
                 // Read System from the device and display it on the form
                 // Software Version
-                txtSoftwareVer.Text = ReadOneRegister(RegisterAddress: (ushort)1002, HoldingRegCount: (ushort)1);
+                txtSoftwareVer.Text = ReadOneRegister(RegisterAddress: 1002, HoldingRegCount: 1);
                 // The version text is kept in SoftwareVersion for use outside this form.
                 SoftwareVersion = txtSoftwareVer.Text;
                 // Get the Year, month, Day Hour,Min,Sec from the Lanrovan. 1200-1205
@@ -152,7 +152,7 @@ namespace HitXMaster
                 }
 
                 // ID Number
-                txtIDNumber.Text = ReadOneRegister(RegisterAddress: (ushort)1006, HoldingRegCount: (ushort)1);
+                txtIDNumber.Text = ReadOneRegister(RegisterAddress: 1006, HoldingRegCount: 1);
                 toolStripStatuslblConnection.Text = "Connected ID NUM: " + txtIDNumber.Text;
                 toolStripStatuslblConnection.ForeColor = System.Drawing.Color.Black;
                 txtIDNumber.ForeColor = System.Drawing.Color.Black;
@@ -207,11 +207,11 @@ namespace HitXMaster
                 textBoxSlaveID.ForeColor = System.Drawing.Color.Black;
                 txtSampleTime.ForeColor = System.Drawing.Color.Black;
 
-                txtContrHour.Text = ReadOneRegister(RegisterAddress: (ushort)1013, HoldingRegCount: (ushort)1);
+                txtContrHour.Text = ReadOneRegister(RegisterAddress: 1013, HoldingRegCount: 1);
                 txtContrHour.ForeColor = System.Drawing.Color.Black;
 
                 // RESET FLOW  
-                txtSetTotFlow.Text = ReadOneRegister(RegisterAddress: (ushort)7011, HoldingRegCount: (ushort)1);
+                txtSetTotFlow.Text = ReadOneRegister(RegisterAddress: 7011, HoldingRegCount: 1);
                 // The reset total is copied to the process page so both views show the same value.
                 tbFlowTotalPM.Text = txtSetTotFlow.Text;
                 txtReadTotal.Text = txtSetTotFlow.Text;
@@ -221,18 +221,18 @@ namespace HitXMaster
 
                 // FLOW RATE READINGS
                 tempString = string.Empty;
-                tempString = ReadOneRegister(RegisterAddress: (ushort)8020, HoldingRegCount: (ushort)1); // flow temp
+                tempString = ReadOneRegister(RegisterAddress: 8020, HoldingRegCount: 1); // flow temp
                 txtTemperature.Text = tempString;
                 // The reference temperature, pressure and density are the device's own reference
                 // values, not the flow readings.
-                txtRefTemp.Text = ReadOneRegister(RegisterAddress: (ushort)8003, HoldingRegCount: (ushort)1);
-                tempString = ReadOneRegister(RegisterAddress: (ushort)8021, HoldingRegCount: (ushort)1); // flow pres
+                txtRefTemp.Text = ReadOneRegister(RegisterAddress: 8003, HoldingRegCount: 1);
+                tempString = ReadOneRegister(RegisterAddress: 8021, HoldingRegCount: 1); // flow pres
                 txtPressure.Text = tempString;
-                txtRefPres.Text = ReadOneRegister(RegisterAddress: (ushort)8007, HoldingRegCount: (ushort)1);
+                txtRefPres.Text = ReadOneRegister(RegisterAddress: 8007, HoldingRegCount: 1);
 
 
-                txtRefDensity.Text = ReadOneRegister(RegisterAddress: (ushort)8011, HoldingRegCount: (ushort)1);
-                txtZCompressibility.Text = ReadOneRegister(RegisterAddress: (ushort)8023, HoldingRegCount: (ushort)1);
+                txtRefDensity.Text = ReadOneRegister(RegisterAddress: 8011, HoldingRegCount: 1);
+                txtZCompressibility.Text = ReadOneRegister(RegisterAddress: 8023, HoldingRegCount: 1);
 
             }
 
@@ -241,7 +241,7 @@ namespace HitXMaster
             // Process was selected, the process or all were chosen to read the configuration.
             if ((Scope == "Flow") | (Scope == "All"))
             {
-                txtTurbineSN.Text = ReadOneRegister(RegisterAddress: (ushort)1005, HoldingRegCount: (ushort)1);
+                txtTurbineSN.Text = ReadOneRegister(RegisterAddress: 1005, HoldingRegCount: 1);
                 txtTurbineSN.ForeColor = System.Drawing.Color.Black;
 
                 // read flow units and total decimal places.
@@ -288,10 +288,10 @@ namespace HitXMaster
                 cmbKFMethod.ForeColor = System.Drawing.Color.Black;
 
                 // K-Factor decimal
-                cmbKFactorDec.SelectedIndex = Convert.ToInt16(ReadOneRegister(RegisterAddress: (ushort)2010, HoldingRegCount: (ushort)1));
+                cmbKFactorDec.SelectedIndex = Convert.ToInt16(ReadOneRegister(RegisterAddress: 2010, HoldingRegCount: 1));
                 cmbKFactorDec.ForeColor = System.Drawing.Color.Black;
                 // K-Factor Average    
-                txtAvgKFactor.Text = ReadOneRegister(RegisterAddress: (ushort)2006, HoldingRegCount: (ushort)1);
+                txtAvgKFactor.Text = ReadOneRegister(RegisterAddress: 2006, HoldingRegCount: 1);
                 txtAvgKFactorGal.Text = txtAvgKFactor.Text;
 
                 // Cutoff frequency 
@@ -546,10 +546,10 @@ namespace HitXMaster
                 cmbAnalogOut.ForeColor = System.Drawing.Color.Black;
 
                 // Get scaling low and high values for analog outputs
-                txtAnalogLow.Text = ReadOneRegister(RegisterAddress: (ushort)4007, HoldingRegCount: (ushort)1);
+                txtAnalogLow.Text = ReadOneRegister(RegisterAddress: 4007, HoldingRegCount: 1);
                 txtAnalogLow.ForeColor = System.Drawing.Color.Black;
 
-                txtAnalogHigh.Text = ReadOneRegister(RegisterAddress: (ushort)4009, HoldingRegCount: (ushort)1);
+                txtAnalogHigh.Text = ReadOneRegister(RegisterAddress: 4009, HoldingRegCount: 1);
                 txtAnalogHigh.ForeColor = System.Drawing.Color.Black;
 
                 //Alarm Output 
@@ -596,14 +596,14 @@ namespace HitXMaster
                 rbAlarmOut2.CheckedChanged += new EventHandler(radioButton_CheckedChanged);
                 cmbAlarmOut.ForeColor = System.Drawing.Color.Black;
 
-                txtAlmTotSet.Text = ReadOneRegister(RegisterAddress: (ushort)4012, HoldingRegCount: (ushort)1);
+                txtAlmTotSet.Text = ReadOneRegister(RegisterAddress: 4012, HoldingRegCount: 1);
                 txtAlmTotSet.ForeColor = System.Drawing.Color.Black;
                 txtAlarmTotal.Text = txtAlmTotSet.Text;
 
-                txtAlarmLow.Text = ReadOneRegister(RegisterAddress: (ushort)4013, HoldingRegCount: (ushort)1);
+                txtAlarmLow.Text = ReadOneRegister(RegisterAddress: 4013, HoldingRegCount: 1);
                 txtAlarmLow.ForeColor = System.Drawing.Color.Black;
 
-                txtAlarmHigh.Text = ReadOneRegister(RegisterAddress: (ushort)4014, HoldingRegCount: (ushort)1);
+                txtAlarmHigh.Text = ReadOneRegister(RegisterAddress: 4014, HoldingRegCount: 1);
                 txtAlarmHigh.ForeColor = System.Drawing.Color.Black;
                 txtAlarmRate.Text = txtAlarmHigh.Text;
             }
@@ -615,26 +615,26 @@ namespace HitXMaster
             {
 
                 // RESET FLOW  
-                txtSetTotFlow.Text = ReadOneRegister(RegisterAddress: (ushort)7011, HoldingRegCount: (ushort)1);
+                txtSetTotFlow.Text = ReadOneRegister(RegisterAddress: 7011, HoldingRegCount: 1);
                 tbFlowTotalPM.Text = txtSetTotFlow.Text;
 
                 txtSetTotFlow.ForeColor = System.Drawing.Color.Black;
                 tbFlowTotalPM.ForeColor = System.Drawing.Color.Black;
 
                 //Grand Total
-                tbGrandTotalPM.Text = ReadOneRegister(RegisterAddress: (ushort)7005, HoldingRegCount: (ushort)1);
+                tbGrandTotalPM.Text = ReadOneRegister(RegisterAddress: 7005, HoldingRegCount: 1);
                 tbGrandTotalPM.ForeColor = System.Drawing.Color.Black;
 
                 // FLOW RATE 
-                tbFlowRatePM.Text = ReadOneRegister(RegisterAddress: (ushort)7006, HoldingRegCount: (ushort)1);
+                tbFlowRatePM.Text = ReadOneRegister(RegisterAddress: 7006, HoldingRegCount: 1);
                 tbFlowRatePM.ForeColor = System.Drawing.Color.Black;
 
                 //Current Day Total 
-                tbCurrDayTotalPM.Text = ReadOneRegister(RegisterAddress: (ushort)7007, HoldingRegCount: (ushort)1);
+                tbCurrDayTotalPM.Text = ReadOneRegister(RegisterAddress: 7007, HoldingRegCount: 1);
                 tbCurrDayTotalPM.ForeColor = System.Drawing.Color.Black;
 
                 // Previous Day Total 
-                tbPrevDayTotalPM.Text = ReadOneRegister(RegisterAddress: (ushort)7013, HoldingRegCount: (ushort)1);
+                tbPrevDayTotalPM.Text = ReadOneRegister(RegisterAddress: 7013, HoldingRegCount: 1);
                 tbPrevDayTotalPM.ForeColor = System.Drawing.Color.Black;
             }
 
@@ -721,7 +721,7 @@ namespace HitXMaster
 
                 // As with a device read, dataGridView2 is bound to a separate copy of the loaded
                 // table.
-                dtKFactor = (DataTable)dt.Copy();
+                dtKFactor = dt.Copy();
 
                 //Populate the dataGridView2 based on dataTable from the open excel file
                 dataGridView2.Columns[0].DataPropertyName = dtKFactor.Columns[0].ColumnName;

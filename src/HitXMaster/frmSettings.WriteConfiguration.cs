@@ -22,50 +22,45 @@ namespace HitXMaster
                 Cursor current = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
                 DisableEvents();
-                int num1 = Convert.ToInt16(this.cmbTablePoints.Text) - 1;
+                int lastRow = Convert.ToInt16(this.cmbTablePoints.Text) - 1;
                 int rowCount = dataGridView1.Rows.Count;
-                string text1 = string.Empty;
-                string text2 = string.Empty;
-                ushort RegisterAddr2 = 2011;
-                ushort RegisterAddr = 0;
-                float num2 = 0.0f;
-                float num3 = 0.0f;
-                float num4 = 0.0f;
-                short num5 = 0;
-                byte[] numArray = new byte[4];
+                string freqText = string.Empty;
+                string kFactorText = string.Empty;
+                ushort tableAddress = 2011;
+                ushort pointAddress = 0;
+                float frequency = 0.0f;
+                float kFactor = 0.0f;
+                short shortValue = 0;
+                byte[] pointBytes = new byte[4];
                 for (int i = 0; i < this.tbList.Count; i++)
                 {
                     string key = tbList.ElementAt(i).Key;
-                    ushort RegisterAddr3 = tbList.ElementAt(i).Value;
-                    RegisterAddr2 = RegisterAddr3;
+                    ushort register = tbList.ElementAt(i).Value;
                     // Registers 7005, 7006, 7007 and 7013 are never written by the bulk download, nor
                     // 9999 (K-factor units, no device register), nor the Process Monitor's copy of
                     // 7011, which Home's Total Flow writes. Every other register in tbList is
                     // written in the dictionary's order.
-                    if (!(RegisterAddr3 == 7005 | RegisterAddr3 == 7006 | RegisterAddr3 == 7007 | RegisterAddr3 == 7013 | RegisterAddr3 == 9999 | key == "tbFlowTotalPM"))
+                    if (!(register == 7005 | register == 7006 | register == 7007 | register == 7013 | register == 9999 | key == "tbFlowTotalPM"))
                     {
                         // The register's type name selects both the conversion below and the
                         // buffer length taken from regTypes.
-                        string str1 = regDef[RegisterAddr3];
-                        string str2 = string.Empty;
-                        uint num6 = regTypes[str1];
-                        byte[] numArray2 = new byte[(long)num6];
+                        string regType = regDef[register];
+                        string valueText = string.Empty;
+                        uint typeLength = regTypes[regType];
+                        byte[] valueBytes = new byte[typeLength];
                         if (key.Contains("txt") || key.StartsWith("tb"))
                         {
-                            TextBox textBox = new TextBox();
-                            textBox.Name = key;
                             // The average goes to the device in pulses/gal, whatever unit is shown.
-                            textBox.Text = this.Controls.Find(key == "txtAvgKFactor" ? "txtAvgKFactorGal" : key, true)[0].Text;
-                            str2 = textBox.Text;
+                            valueText = this.Controls.Find(key == "txtAvgKFactor" ? "txtAvgKFactorGal" : key, true)[0].Text;
                             // Only plain decimals pass, with an optional sign and an optional
                             // fraction. Exponents, thousands separators and empty text fail and
                             // raise the prompt below.
                             System.Configuration.RegexStringValidator regexStringValidator = new System.Configuration.RegexStringValidator(@"^[-+]?[0-9]*\.?[0-9]+$");
                             try
                             {
-                                regexStringValidator.Validate((object)textBox.Text);
+                                regexStringValidator.Validate(valueText);
                                 string s;
-                                if ((s = str1) != null)
+                                if ((s = regType) != null)
                                 {
                                     if (!(s == "U16"))
                                     {
@@ -75,34 +70,34 @@ namespace HitXMaster
                                             {
                                                 if (s == "FP64")
                                                 {
-                                                    double dval = Convert.ToDouble(textBox.Text);
-                                                    numArray2 = BitConverter.GetBytes(dval);
+                                                    double dval = Convert.ToDouble(valueText);
+                                                    valueBytes = BitConverter.GetBytes(dval);
                                                     // BitConverter yields host byte order, little-endian
                                                     // on Windows. The reversal sends the most
                                                     // significant byte first, so 1.0 goes out as 3F F0
                                                     // 00 00 00 00 00 00.
-                                                    Array.Reverse((Array)numArray2);
+                                                    Array.Reverse(valueBytes);
                                                 }
                                             }
                                             else
                                             {
-                                                float num7 = float.Parse(textBox.Text, (IFormatProvider)CultureInfo.InvariantCulture);
-                                                numArray2 = BitConverter.GetBytes(num7);
-                                                Array.Reverse((Array)numArray2);
+                                                float floatValue = float.Parse(valueText, CultureInfo.InvariantCulture);
+                                                valueBytes = BitConverter.GetBytes(floatValue);
+                                                Array.Reverse(valueBytes);
                                             }
                                         }
                                         else
                                         {
-                                            int number = Convert.ToInt32(textBox.Text);
-                                            numArray2 = BitConverter.GetBytes(number);
-                                            Array.Reverse((Array)numArray2);
+                                            int number = Convert.ToInt32(valueText);
+                                            valueBytes = BitConverter.GetBytes(number);
+                                            Array.Reverse(valueBytes);
                                         }
                                     }
                                     else
                                     {
-                                        num5 = Convert.ToInt16(textBox.Text);
-                                        numArray2 = BitConverter.GetBytes(num5);
-                                        Array.Reverse((Array)numArray2);
+                                        shortValue = Convert.ToInt16(valueText);
+                                        valueBytes = BitConverter.GetBytes(shortValue);
+                                        Array.Reverse(valueBytes);
                                     }
                                 }
                             }
@@ -110,7 +105,7 @@ namespace HitXMaster
                             {
                                 // Answering No abandons the whole download at this point, with the
                                 // edits' handlers back. Answering Yes skips this register.
-                                if (MessageBox.Show(textBox.Name + " value " + textBox.Text + " has invalid value. Would you like to Continue?", "Warning: " + ex.Message, MessageBoxButtons.YesNo) == DialogResult.No)
+                                if (MessageBox.Show(key + " value " + valueText + " has invalid value. Would you like to Continue?", "Warning: " + ex.Message, MessageBoxButtons.YesNo) == DialogResult.No)
                                 {
                                     EnableEvents();
                                     return;
@@ -120,38 +115,36 @@ namespace HitXMaster
                         }
                         else if (key.Contains("cmb"))
                         {
-                            ComboBox comboBox = new ComboBox();
-                            comboBox.Name = key;
-                            str2 = this.Controls.Find(key, true)[0].Text;
-                            comboBox = (ComboBox)this.Controls.Find(key, true)[0];
+                            valueText = this.Controls.Find(key, true)[0].Text;
+                            ComboBox comboBox = (ComboBox)this.Controls.Find(key, true)[0];
                             // Table Points sends the number it shows, such as 10. Every other
                             // combo sends its item's Value, the device's code, as cb_Changed does.
-                            num5 = !(comboBox.Name == "cmbTablePoints") ? Convert.ToInt16(((Unit)comboBox.SelectedItem).Value) : Convert.ToInt16(str2);
-                            numArray2 = BitConverter.GetBytes(num5);
-                            Array.Reverse((Array)numArray2);
+                            shortValue = !(comboBox.Name == "cmbTablePoints") ? Convert.ToInt16(((Unit)comboBox.SelectedItem).Value) : Convert.ToInt16(valueText);
+                            valueBytes = BitConverter.GetBytes(shortValue);
+                            Array.Reverse(valueBytes);
                         }
                         if (this.devicePresent == "Y" && this.isConnected)
-                            this.LanrovanWrite(RegisterAddr3, (short)1, numArray2, str2);
+                            this.LanrovanWrite(register, 1, valueBytes, valueText);
                     }
                 }
                 // The calibration table starts at 2011 whatever address the last tbList entry
                 // held.
-                RegisterAddr2 = (ushort)2011;
-                // num1 is Table Points minus one and the loop runs inclusive. With 10 points, rows
+                tableAddress = 2011;
+                // lastRow is Table Points minus one and the loop runs inclusive. With 10 points, rows
                 // 0 to 9 are sent, so the grid needs at least 10 rows besides its new row.
                 try
                 {
-                    if (rowCount - 1 > num1)
+                    if (rowCount - 1 > lastRow)
                     {
                         // Row i is cell 1, the X value, and cell 2, the Y value. Both are parsed with
                         // the invariant culture, so they need '.' as the decimal separator.
-                        for (ushort i = 0; (int)i <= num1; ++i)
+                        for (ushort i = 0; i <= lastRow; ++i)
                         {
-                            text1 = dataGridView1.Rows[(int)i].Cells[1].Value.ToString();
-                            text2 = dataGridView1.Rows[(int)i].Cells[2].Value.ToString();
-                            num3 = float.Parse(text1, (IFormatProvider)CultureInfo.InvariantCulture);
+                            freqText = dataGridView1.Rows[i].Cells[1].Value.ToString();
+                            kFactorText = dataGridView1.Rows[i].Cells[2].Value.ToString();
+                            frequency = float.Parse(freqText, CultureInfo.InvariantCulture);
                             // The device takes pulses/gal whatever unit the grid shows.
-                            num4 = (float)(float.Parse(text2, (IFormatProvider)CultureInfo.InvariantCulture) * GetConversionFactor(DeviceType, cmbKFactorUnits.Text, true));
+                            kFactor = (float)(float.Parse(kFactorText, CultureInfo.InvariantCulture) * GetConversionFactor(DeviceType, cmbKFactorUnits.Text, true));
                             string s;
                             // The X value is always sent rounded to 3 decimals. The Y value is rounded
                             // to the K-factor decimals chosen, for example 1.23456 with "2" is sent as
@@ -166,49 +159,49 @@ namespace HitXMaster
                                         {
                                             if (s == "3")
                                             {
-                                                text1 = string.Format("{0:0.000}", (object)num3);
-                                                text2 = string.Format("{0:0.000}", (object)num4);
+                                                freqText = string.Format("{0:0.000}", frequency);
+                                                kFactorText = string.Format("{0:0.000}", kFactor);
                                             }
                                         }
                                         else
                                         {
-                                            text1 = string.Format("{0:0.000}", (object)num3);
-                                            text2 = string.Format("{0:0.00}", (object)num4);
+                                            freqText = string.Format("{0:0.000}", frequency);
+                                            kFactorText = string.Format("{0:0.00}", kFactor);
                                         }
                                     }
                                     else
                                     {
-                                        text1 = string.Format("{0:0.000}", (object)num3);
-                                        text2 = string.Format("{0:0.0}", (object)num4);
+                                        freqText = string.Format("{0:0.000}", frequency);
+                                        kFactorText = string.Format("{0:0.0}", kFactor);
                                     }
                                 }
                                 else
                                 {
-                                    text1 = string.Format("{0:0.000}", (object)num3);
+                                    freqText = string.Format("{0:0.000}", frequency);
                                     // "0." rounds to a whole number, so 12.6 becomes 13.
-                                    text2 = string.Format("{0:0.}", (object)num4);
+                                    kFactorText = string.Format("{0:0.}", kFactor);
                                 }
                             }
-                            float num8 = float.Parse(text1, (IFormatProvider)CultureInfo.InvariantCulture);
-                            numArray = BitConverter.GetBytes(num8);
-                            Array.Reverse((Array)numArray);
+                            float frequencyValue = float.Parse(freqText, CultureInfo.InvariantCulture);
+                            pointBytes = BitConverter.GetBytes(frequencyValue);
+                            Array.Reverse(pointBytes);
                             if (this.devicePresent == "Y" && this.isConnected)
                             {
                                 // Each float occupies two 16-bit registers, hence the step of 2. X
                                 // values take 2011, 2013 and so on, so row 3 goes to 2017; rows 12 and
                                 // up follow the first 12 K-factors, row 12 at 2059 (as ReadKFactorTable).
-                                RegisterAddr = (ushort)((uint)RegisterAddr2 + (uint)i * 2U + (i < 12 ? 0U : 24U));
-                                this.LanrovanWrite(RegisterAddr, (short)1, numArray, text1);
+                                pointAddress = (ushort)(tableAddress + i * 2 + (i < 12 ? 0 : 24));
+                                this.LanrovanWrite(pointAddress, 1, pointBytes, freqText);
                             }
-                            float num9 = float.Parse(text2, (IFormatProvider)CultureInfo.InvariantCulture);
-                            numArray = BitConverter.GetBytes(num9);
-                            Array.Reverse((Array)numArray);
+                            float kFactorValue = float.Parse(kFactorText, CultureInfo.InvariantCulture);
+                            pointBytes = BitConverter.GetBytes(kFactorValue);
+                            Array.Reverse(pointBytes);
                             if (this.devicePresent == "Y" && this.isConnected)
                             {
                                 // Y values sit 24 registers after the X values, room for 12
                                 // two-register entries. Row 3 goes to 2041, row 12 to 2075.
-                                RegisterAddr = (ushort)((uint)RegisterAddr2 + 24U + (uint)i * 2U + (i < 12 ? 0U : 16U));
-                                this.LanrovanWrite(RegisterAddr, (short)1, numArray, text2);
+                                pointAddress = (ushort)(tableAddress + 24 + i * 2 + (i < 12 ? 0 : 16));
+                                this.LanrovanWrite(pointAddress, 1, pointBytes, kFactorText);
                             }
                             else
                             {
@@ -243,10 +236,8 @@ namespace HitXMaster
             // The displayed total is set to zero first, and that text is the value written and
             // logged.
             this.txtSetTotFlow.Text = "0.0";
-            byte[] vIn = new byte[8];
             double result = Convert.ToDouble(this.txtSetTotFlow.Text);
-            vIn = BitConverter.GetBytes(result);
-            double d = BitConverter.ToDouble(vIn, 0);
+            byte[] vIn = BitConverter.GetBytes(result);
             // These bytes go out in host order, without the reversal used for the other registers,
             // to register 7011.
             LanrovanWrite(7011, 1, vIn, txtSetTotFlow.Text);
@@ -296,8 +287,7 @@ namespace HitXMaster
             byte[] bytes = new byte[8];
             ushort variable = Convert.ToUInt16(this.txtRegNoTst.Text);
             ushort count = Convert.ToUInt16(this.txtRegQtyTst.Text);
-            string key = this.regDef[variable];
-            uint num1 = this.regTypes[key];
+            string regType = this.regDef[variable];
             if (this.devicePresent == "Y" && this.isConnected)
             {
                 responseStr = this.LanrovanRead(variable, count);
@@ -306,7 +296,7 @@ namespace HitXMaster
                 // A multi-register read is decoded as a fixed layout of 40 hex digits once spaces
                 // are removed. The layout is an 8-byte double, then a 4-byte float, then an 8-byte
                 // double. A shorter response, or an error, is left as shown in txtResponse.
-                if (Convert.ToInt16(count) > (short)1)
+                if (Convert.ToInt16(count) > 1)
                 {
                     responseStr = responseStr.Replace(" ", "");
                     if (responseStr.Length < 40)
@@ -321,19 +311,19 @@ namespace HitXMaster
                     // restores the IEEE bit pattern. For example, 3FF0000000000000 reads as 1.0.
                     DataU64 = (long)ulong.Parse(hexStr1, NumberStyles.AllowHexSpecifier);
                     bytes = BitConverter.GetBytes(DataU64);
-                    double num2 = BitConverter.ToDouble(bytes, 0);
-                    this.txtValue1.Text = string.Format("{0:0.000}", (object)num2);
+                    double value1 = BitConverter.ToDouble(bytes, 0);
+                    this.txtValue1.Text = string.Format("{0:0.000}", value1);
                     // The float is handled the same way, so 3F800000 reads as 1.0.
                     DataS32 = int.Parse(hexStr2, NumberStyles.HexNumber);
                     byte[] vIn = BitConverter.GetBytes(DataS32);
-                    float num3 = BitConverter.ToSingle(vIn, 0);
-                    this.txtValue2.Text = string.Format("{0:0.000######}", (object)num3);
+                    float value2 = BitConverter.ToSingle(vIn, 0);
+                    this.txtValue2.Text = string.Format("{0:0.000######}", value2);
                     DataU64 = (long)ulong.Parse(hexStr3, NumberStyles.AllowHexSpecifier);
                     bytes = BitConverter.GetBytes(DataU64);
-                    double num4 = BitConverter.ToDouble(bytes, 0);
-                    this.txtValue3.Text = string.Format("{0:0.000}", (object)num4);
+                    double value3 = BitConverter.ToDouble(bytes, 0);
+                    this.txtValue3.Text = string.Format("{0:0.000}", value3);
                 }
-                else if (variable == (ushort)700 | variable == (ushort)701)
+                else if (variable == 700 | variable == 701)
                 {
                     // Registers 700 and 701 are shown exactly as returned, without hex decoding.
                     this.txtValueTst.Text = responseStr;
@@ -346,7 +336,7 @@ namespace HitXMaster
                     if (responseStr.Contains("Error") | responseStr == "")
                         return;
                     string s;
-                    if ((s = key) != null)
+                    if ((s = regType) != null)
                     {
                         if (!(s == "U16"))
                         {
@@ -358,8 +348,8 @@ namespace HitXMaster
                                     {
                                         DataU64 = (long)ulong.Parse(responseStr, NumberStyles.AllowHexSpecifier);
                                         bytes = BitConverter.GetBytes(DataU64);
-                                        double num2 = BitConverter.ToDouble(bytes, 0);
-                                        this.txtValueTst.Text = string.Format("{0:0.000}", (object)num2);
+                                        double doubleValue = BitConverter.ToDouble(bytes, 0);
+                                        this.txtValueTst.Text = string.Format("{0:0.000}", doubleValue);
                                     }
                                 }
                                 else
@@ -367,8 +357,8 @@ namespace HitXMaster
                                     // The float's bits arrive in an int, and 42C80000 gives 100.0.
                                     DataS32 = int.Parse(responseStr, NumberStyles.HexNumber);
                                     byte[] vIn = BitConverter.GetBytes(DataS32);
-                                    float num2 = BitConverter.ToSingle(vIn, 0);
-                                    this.txtValueTst.Text = string.Format("{0:0.000######}", (object)num2);
+                                    float floatValue = BitConverter.ToSingle(vIn, 0);
+                                    this.txtValueTst.Text = string.Format("{0:0.000######}", floatValue);
                                 }
                             }
                             else
@@ -401,13 +391,13 @@ namespace HitXMaster
         private void btnWriteTst_Click(object sender, EventArgs e)
         {
             ushort variable = Convert.ToUInt16(this.txtRegNoTst.Text);
-            string key = this.regDef[variable];
-            uint num1 = this.regTypes[key];
+            string regType = this.regDef[variable];
+            uint typeLength = this.regTypes[regType];
             // The buffer length comes from the register type. A type other than the four below
             // sends this zeroed buffer.
-            byte[] vIn = new byte[(long)num1];
+            byte[] vIn = new byte[typeLength];
             string s;
-            if ((s = key) != null)
+            if ((s = regType) != null)
             {
                 if (!(s == "U16"))
                 {
@@ -419,28 +409,28 @@ namespace HitXMaster
                             {
                                 double dval = Convert.ToDouble(this.txtValueTst.Text);
                                 vIn = BitConverter.GetBytes(dval);
-                                Array.Reverse((Array)vIn);
+                                Array.Reverse(vIn);
                             }
                         }
                         else
                         {
-                            float num2 = float.Parse(this.txtValueTst.Text, (IFormatProvider)CultureInfo.InvariantCulture);
-                            vIn = BitConverter.GetBytes(num2);
-                            Array.Reverse((Array)vIn);
+                            float floatValue = float.Parse(this.txtValueTst.Text, CultureInfo.InvariantCulture);
+                            vIn = BitConverter.GetBytes(floatValue);
+                            Array.Reverse(vIn);
                         }
                     }
                     else
                     {
                         int Val = Convert.ToInt32(this.txtValueTst.Text);
                         vIn = BitConverter.GetBytes(Val);
-                        Array.Reverse((Array)vIn);
+                        Array.Reverse(vIn);
                     }
                 }
                 else
                 {
                     short Val = Convert.ToInt16(this.txtValueTst.Text);
                     vIn = BitConverter.GetBytes(Val);
-                    Array.Reverse((Array)vIn);
+                    Array.Reverse(vIn);
                 }
             }
 
@@ -469,18 +459,16 @@ namespace HitXMaster
             string responseStr = string.Empty;
             string resStr = string.Empty;
             short DataWord = 0;
-            int num1 = 0;
-            long num2 = 0L;
+            int DataS32 = 0;
+            long DataU64 = 0L;
             byte[] bytes = new byte[8];
-            ushort variable = RegisterAddress;
             ushort count = Convert.ToUInt16(HoldingRegCount);
-            string key = this.regDef[variable];
-            uint num3 = this.regTypes[key];
+            string regType = this.regDef[RegisterAddress];
             if (this.devicePresent == "Y" && this.isConnected)
             {
-                responseStr = this.LanrovanRead(variable, count);
+                responseStr = this.LanrovanRead(RegisterAddress, count);
                 // Registers 700 and 701 return the raw response text unchanged.
-                if (variable == (ushort)700 | variable == (ushort)701)
+                if (RegisterAddress == 700 | RegisterAddress == 701)
                 {
                     resStr = responseStr;
                 }
@@ -490,7 +478,7 @@ namespace HitXMaster
                     if (responseStr == "" | responseStr.Contains("Error"))
                         return "";
                     string s;
-                    if ((s = key) != null)
+                    if ((s = regType) != null)
                     {
                         if (!(s == "U16"))
                         {
@@ -500,24 +488,24 @@ namespace HitXMaster
                                 {
                                     if (s == "FP64")
                                     {
-                                        num2 = (long)ulong.Parse(responseStr, NumberStyles.AllowHexSpecifier);
-                                        bytes = BitConverter.GetBytes(num2);
+                                        DataU64 = (long)ulong.Parse(responseStr, NumberStyles.AllowHexSpecifier);
+                                        bytes = BitConverter.GetBytes(DataU64);
                                         double dValue = BitConverter.ToDouble(bytes, 0);
-                                        resStr = string.Format("{0:0.000}", (object)dValue);
+                                        resStr = string.Format("{0:0.000}", dValue);
                                     }
                                 }
                                 else
                                 {
-                                    num1 = int.Parse(responseStr, NumberStyles.HexNumber);
-                                    byte[] vIn = BitConverter.GetBytes(num1);
+                                    DataS32 = int.Parse(responseStr, NumberStyles.HexNumber);
+                                    byte[] vIn = BitConverter.GetBytes(DataS32);
                                     float dValue = BitConverter.ToSingle(vIn, 0);
-                                    resStr = string.Format("{0:0.000######}", (object)dValue);
+                                    resStr = string.Format("{0:0.000######}", dValue);
                                 }
                             }
                             else
                             {
-                                num1 = int.Parse(responseStr, NumberStyles.HexNumber);
-                                resStr = num1.ToString();
+                                DataS32 = int.Parse(responseStr, NumberStyles.HexNumber);
+                                resStr = DataS32.ToString();
                             }
                         }
                         else
@@ -600,7 +588,6 @@ namespace HitXMaster
                 {
                     string[] strArray1 = new string[this.gvHourlyLog.RowCount];
                     string[] strArray2 = new string[5];
-                    int num = this.gvHourlyLog.Rows.Count;
                     for (int index = 0; index < this.gvHourlyLog.RowCount; ++index)
                     {
                         // A row whose first cell is null leaves a null slot in the array.
@@ -626,7 +613,6 @@ namespace HitXMaster
                     return;
                 string[] strArray3 = new string[this.gvDailyLog.RowCount];
                 string[] strArray4 = new string[5];
-                int num1 = this.gvDailyLog.Rows.Count;
                 for (int index = 0; index < this.gvDailyLog.RowCount; ++index)
                 {
                     if (this.gvDailyLog.Rows[index].Cells[0].Value != null)
@@ -646,7 +632,6 @@ namespace HitXMaster
             {
                 string[] strArray1 = new string[this.gvEvents.RowCount];
                 string[] strArray2 = new string[8];
-                int num = this.gvEvents.Rows.Count;
                 for (int index = 0; index < this.gvEvents.RowCount; ++index)
                 {
                     if (this.gvEvents.Rows[index].Cells[0].Value != null)
