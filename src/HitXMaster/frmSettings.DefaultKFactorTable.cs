@@ -23,7 +23,7 @@ namespace HitXMaster
         /// </summary>
         void LoadDefaultKFactorTable()
         {
-            int n = Convert.ToInt16("20");
+            int n = 20;
 
             string fc = string.Empty;
             string kfa = string.Empty;
@@ -56,7 +56,7 @@ namespace HitXMaster
                 // Frequencies step down by 0.001 per row, e.g. row 0 is 5000.000 and row 19 is
                 // 4999.981.
                 dr[1] = (5000.000 - (0.001 * i)).ToString();
-                dr[2] = ("1.000").ToString();
+                dr[2] = "1.000";
                 dataTable.Rows.Add(dr);
             }
             dataTable.AcceptChanges();
@@ -66,7 +66,7 @@ namespace HitXMaster
             cmbTablePoints.SelectedIndexChanged -= cb_Changed;
             cmbTablePoints.Text = n.ToString();
             // Register 2008 receives the number of table points.
-            WriteOneRegister(Convert.ToUInt16("2008"), cmbTablePoints.Text);
+            WriteOneRegister(2008, cmbTablePoints.Text);
             cmbTablePoints.SelectedIndexChanged += cb_Changed;
 
 

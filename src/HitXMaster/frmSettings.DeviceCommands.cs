@@ -122,7 +122,6 @@ namespace HitXMaster
             // so the boxes show what the device actually holds.
             pData = System.Convert.ToDouble(txtSetTotFlow.Text);
             bytPDU = BitConverter.GetBytes(pData);
-            double locConvert = BitConverter.ToDouble(bytPDU, 0);
             this.LanrovanWrite(7011, 1, bytPDU,txtSetTotFlow.Text);
 
             String strValue;

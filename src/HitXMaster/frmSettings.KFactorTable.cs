@@ -354,11 +354,11 @@ namespace HitXMaster
                         kfactor = regNbr.ToString();
                     }
 
-                    DataRow foo = dtKFactors.NewRow();
-                    foo[0] = (i + 1).ToString();
-                    foo[1] = frequency.ToString();
-                    foo[2] = kfactor.ToString();
-                    dtKFactors.Rows.Add(foo);
+                    DataRow newRow = dtKFactors.NewRow();
+                    newRow[0] = (i + 1).ToString();
+                    newRow[1] = frequency.ToString();
+                    newRow[2] = kfactor.ToString();
+                    dtKFactors.Rows.Add(newRow);
                 }
 
                 dtKFactors.AcceptChanges();
@@ -585,7 +585,7 @@ namespace HitXMaster
 
             // Open File
 
-            LoadFromExcel LoadPulse = new LoadFromExcel();
+            LoadFromExcel excel = new LoadFromExcel();
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.Title = "Select file";
             openFileDialog1.InitialDirectory = lastPath;
@@ -601,7 +601,7 @@ namespace HitXMaster
                 // The folder is saved before the sheet is loaded, so it is remembered even if
                 // OpenExcel then fails.
                 System.IO.File.WriteAllText(filePathLast, initPath);
-                DataTable dt = LoadPulse.OpenExcel(test);
+                DataTable dt = excel.OpenExcel(test);
                 int numOfPoints = (System.Convert.ToInt16(cmbTablePoints.Text) - 1);
 
                 int newNumOfPoints = dt.Rows.Count;
@@ -632,7 +632,7 @@ namespace HitXMaster
                 // and += must stay paired, or the handler fires twice or never.
                 cmbTablePoints.SelectedIndexChanged -= new EventHandler(cb_Changed);
                 cmbTablePoints.Text = numOfPoints.ToString();
-                WriteOneRegister(Convert.ToUInt16("2008"), cmbTablePoints.Text);
+                WriteOneRegister(2008, cmbTablePoints.Text);
                 cmbTablePoints.SelectedIndexChanged += new EventHandler(cb_Changed);
 
                 dataGridView1.Columns[0].DataPropertyName = dt.Columns[0].ColumnName;
@@ -913,12 +913,12 @@ namespace HitXMaster
 
             for (int i = 0; i < numOfPoints; i++)
             {
-                DataRow foo = dtKFactors.NewRow();
-                foo[0] = (i + 1).ToString();
+                DataRow newRow = dtKFactors.NewRow();
+                newRow[0] = (i + 1).ToString();
                 // 0.001 steps keep the frequencies strictly increasing across the 20 points.
-                foo[1] = (4999.981 + (0.001 * i)).ToString();
-                foo[2] = "1.000";
-                dtKFactors.Rows.Add(foo);
+                newRow[1] = (4999.981 + (0.001 * i)).ToString();
+                newRow[2] = "1.000";
+                dtKFactors.Rows.Add(newRow);
             }
 
             dtKFactors.AcceptChanges();
@@ -943,7 +943,7 @@ namespace HitXMaster
             // the point-count change.
             cmbTablePoints.SelectedIndexChanged -= new EventHandler(cb_Changed);
             cmbTablePoints.Text = numOfPoints.ToString();
-            WriteOneRegister(Convert.ToUInt16("2008"), cmbTablePoints.Text);
+            WriteOneRegister(2008, cmbTablePoints.Text);
             cmbTablePoints.SelectedIndexChanged += new EventHandler(cb_Changed);
 
             // The defaults are treated as selected-unit values and written to the base-unit grid,

@@ -277,7 +277,7 @@ namespace HitXMaster
 				string logLine = string.Empty;
 
 				double old = 0;
-				double nyu = 0;
+				double current = 0;
 
 				if (devicePresent == "Y" && isConnected == true)
 				{
@@ -349,10 +349,10 @@ namespace HitXMaster
 							// anything is written.
 							for (ushort i = 0; i <= tablePoints; i++)
 							{
-								nyu = Convert.ToDouble(dataGridView1.Rows[i].Cells[1].Value.ToString());
-								if (old <= nyu)
+								current = Convert.ToDouble(dataGridView1.Rows[i].Cells[1].Value.ToString());
+								if (old <= current)
 								{
-									old = nyu;
+									old = current;
 								}
 								else
 								{
@@ -371,7 +371,7 @@ namespace HitXMaster
 							// LoadDefaultKFactorTable. tablePoints is then worked out again from it,
 							// so the write loop covers rows 0 to count-2.
 							cmbTablePoints.Text = (dataGridView1.Rows.Count - 1).ToString();
-							WriteOneRegister(Convert.ToUInt16("2008"), cmbTablePoints.Text);
+							WriteOneRegister(2008, cmbTablePoints.Text);
 							cmbTablePoints.SelectedIndexChanged += new EventHandler(cb_Changed);
 							tablePoints = Convert.ToInt16(cmbTablePoints.Text) - 1;
 
@@ -721,12 +721,12 @@ namespace HitXMaster
 
 		private void cmdSetRateAlarm_Click(object sender, EventArgs e)
 		{
-			ushort reg = Convert.ToUInt16("4014");
+			ushort reg = 4014;
 			// The register's data type, taken from regDef, decides both the buffer size and how
 			// the text is encoded. A type not in the switch sends a zeroed buffer of that size.
 			string dataType = regDef[reg];
-			uint q = regTypes[dataType];
-			byte[] my_array = new byte[q];
+			uint typeLength = regTypes[dataType];
+			byte[] my_array = new byte[typeLength];
 
 			switch (dataType)
 			{
@@ -769,10 +769,10 @@ namespace HitXMaster
 
 		private void cmdSetTotalAlarm_Click(object sender, EventArgs e)
 		{
-			ushort reg = Convert.ToUInt16("4012");
+			ushort reg = 4012;
 			string dataType = regDef[reg];
-			uint q = regTypes[dataType];
-			byte[] my_array = new byte[q];
+			uint typeLength = regTypes[dataType];
+			byte[] my_array = new byte[typeLength];
 
 			switch (dataType)
 			{
@@ -807,10 +807,10 @@ namespace HitXMaster
 
 		private void cmdSetTotal_Click(object sender, EventArgs e)
 		{
-			ushort reg = Convert.ToUInt16("7011");
+			ushort reg = 7011;
 			string dataType = regDef[reg];
-			uint q = regTypes[dataType];
-			byte[] my_array = new byte[q];
+			uint typeLength = regTypes[dataType];
+			byte[] my_array = new byte[typeLength];
 
 			switch (dataType)
 			{

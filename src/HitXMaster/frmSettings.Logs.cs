@@ -488,13 +488,9 @@ namespace HitXMaster
                 dtTable.Columns.Add(new DataColumn("Run Time"));
                 dtTable.AcceptChanges();
                 
-                String DisType;
-                uint DisType1;
                 byte[] currentLogByteArray;
                 byte[] downloadLogByteArray;
                 
-                DisType = regDef[CurrentLogPointer];
-                DisType1 = regTypes[DisType];
                 double pointer1;
                 float currentLogFloat;
                 float downloadLogFloat;
@@ -516,8 +512,6 @@ namespace HitXMaster
                 currentLogByteArray = BitConverter.GetBytes(currentLog);
                 currentLogFloat = BitConverter.ToSingle(currentLogByteArray, 0);
 
-                DisType = regDef[DownloadLogPointer];
-                DisType1 = regTypes[DisType];
 
                 Val = LanrovanRead(DownloadLogPointer, 1);
                 Val = Val.Replace(" ", "");

@@ -675,7 +675,7 @@ namespace HitXMaster
             else pathString = savePath;
 
 
-            LoadFromExcel techTS = new LoadFromExcel();
+            LoadFromExcel excel = new LoadFromExcel();
 
             //OpenFileDialog sets initialDirectory path using string pathString
             OpenFileDialog fileDialog = new OpenFileDialog();
@@ -697,7 +697,7 @@ namespace HitXMaster
                 // Update last known path log 
                 File.WriteAllText(fn, pathString);
 
-                DataTable dt = techTS.OpenExcel(pathFullFile);
+                DataTable dt = excel.OpenExcel(pathFullFile);
                 //remove unnecessary rows..
                 int sourePoints = (Convert.ToInt16(cmbTablePoints.Text)) - 1;
                 int rows = dt.Rows.Count;

@@ -156,8 +156,8 @@ namespace HitXMaster
                     if (item1 == "")
                     {
                         cmbSlaveID.Items.Clear();
-                        cmbSlaveID.Items.Add("1".ToString());
-                        textBoxSlaveID.Text = "1".ToString();
+                        cmbSlaveID.Items.Add("1");
+                        textBoxSlaveID.Text = "1";
                         cmbSlaveID.SelectedIndex = 0;
                     } 
                 }
