@@ -99,7 +99,7 @@ namespace HitXMaster
                 comboBoxBaudRate.SelectedIndexChanged += comboBoxBaudRate_SelectedIndexChanged;
                 string sSlaveIdValues = HitXCommon.Properties.Settings.Default.SlaveIDValues;
             }
-            catch (Exception err)
+            catch (Exception)
             {
             }
         }

@@ -650,8 +650,6 @@ namespace HitXMaster
                 dataGridView2.DataSource = dt;
 
                 double conversionFactor = 1;
-                double avgKFactorGal = 0;
-                double avgKFactor = 0;
                 double avgKFactorDisplayedGal = 0;
                 double avgKFactorDisplayed = 0;
                 double maxGal = double.MaxValue;

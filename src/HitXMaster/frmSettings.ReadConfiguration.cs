@@ -97,7 +97,6 @@ namespace HitXMaster
         {
             string tempString = string.Empty;
             string strResult = string.Empty;
-            int i = 0;
             ProgressBar2.Minimum = 1;
             ProgressBar2.Maximum = 5;
             ProgressBar2.Value = 1;
