@@ -127,9 +127,6 @@ namespace HitXMaster
                             this.LanrovanWrite(register, 1, valueBytes, valueText);
                     }
                 }
-                // The calibration table starts at 2011 whatever address the last tbList entry
-                // held.
-                tableAddress = 2011;
                 // lastRow is Table Points minus one and the loop runs inclusive. With 10 points, rows
                 // 0 to 9 are sent, so the grid needs at least 10 rows besides its new row.
                 try
